@@ -1,0 +1,137 @@
+using System.Collections.Generic;
+
+
+namespace s_center2.u_connectXpress
+{
+    /// <summary>
+    /// One scan entry, read from seven fields in order: BSSID, SSID, channel, RSSI, authentication
+    /// suites, unicast ciphers, group ciphers.
+    /// </summary>
+    public class WiFiScanResult
+    {
+        public WiFiScanResult(ResponseLine line)
+        {
+            Bssid = line[0].ToString();
+            Ssid = line[1].ToUnquotedString();
+            // Fields that do not parse as numbers become 0.
+            Channel = line[2].ToInt(0);
+            Rssi = line[3].ToInt(0);
+            AuthenticationSuites = line[4].ToInt(0);
+            UnicastCiphers = line[5].ToInt(0);
+            GroupCiphers = line[6].ToInt(0);
+        }
+
+
+        public string Bssid
+        { get; }
+
+        public string Ssid
+        { get; }
+
+        public int Channel
+        { get; }
+
+        public int Rssi
+        { get; }
+
+        public int AuthenticationSuites
+        { get; }
+
+        public int UnicastCiphers
+        { get; }
+
+        public int GroupCiphers
+        { get; }
+
+
+        /// <summary>
+        /// Bit flags joined in bit order; for example 0x12 gives "PSK, WPA2". Zero means an open
+        /// network.
+        /// </summary>
+        public string AuthenticationSuitesString
+        {
+            get
+            {
+                if (AuthenticationSuites == 0)
+                {
+                    return "Open";
+                }
+
+                List<string> temp = new List<string>();
+
+                if ((AuthenticationSuites & 0x01) != 0)
+                {
+                    temp.Add("shared secret");
+                }
+                if ((AuthenticationSuites & 0x02) != 0)
+                {
+                    temp.Add("PSK");
+                }
+                if ((AuthenticationSuites & 0x04) != 0)
+                {
+                    temp.Add("EAP");
+                }
+                if ((AuthenticationSuites & 0x08) != 0)
+                {
+                    temp.Add("WPA");
+                }
+                if ((AuthenticationSuites & 0x10) != 0)
+                {
+                    temp.Add("WPA2");
+                }
+                if ((AuthenticationSuites & 0x20) != 0)
+                {
+                    temp.Add("WPA3");
+                }
+
+                return string.Join(", ", temp);
+            }
+        }
+
+        public string UnicastCiphersString
+        {
+            get { return CipherString(UnicastCiphers); }
+        }
+
+        public string GroupCiphersString
+        {
+            get { return CipherString(GroupCiphers); }
+        }
+
+
+        /// <summary>
+        /// Same bit-flag scheme; for example 0x0C gives "TKIP, AES/CCMP". Zero gives an empty
+        /// string, not "None".
+        /// </summary>
+        private static string CipherString(int cipher)
+        {
+            List<string> temp = new List<string>();
+
+            if ((cipher & 0x01) != 0)
+            {
+                temp.Add("WEP64");
+            }
+            if ((cipher & 0x02) != 0)
+            {
+                temp.Add("WEP128");
+            }
+            if ((cipher & 0x04) != 0)
+            {
+                temp.Add("TKIP");
+            }
+            if ((cipher & 0x08) != 0)
+            {
+                temp.Add("AES/CCMP");
+            }
+
+            return string.Join(", ", temp);
+        }
+
+
+        public override string ToString()
+        {
+            // Same field order as the scan line, with the SSID quoted again.
+            return $"{Bssid},\"{Ssid}\",{Channel},{Rssi},{AuthenticationSuites},{UnicastCiphers},{GroupCiphers}";
+        }
+    }
+}

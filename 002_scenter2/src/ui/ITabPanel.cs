@@ -1,0 +1,13 @@
+using s_center2.ui.control;
+
+
+namespace s_center2.ui
+{
+    /// <summary>
+    /// Lets a panel switch to the given tab.
+    /// </summary>
+    public interface ITabPanel
+    {
+        void SetTab(PanelTab tab);
+    }
+}

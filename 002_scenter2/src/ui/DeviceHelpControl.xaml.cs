@@ -39,14 +39,14 @@ namespace s_center2.ui
         {
             foreach (var link in manager.Links)
             {
-                var pill = new Button { Tag = "\uE721", Content = link.text };
+                var pill = new Button { Tag = "\uE721", Content = link.type };
 
                 if (Application.Current.Resources["PillButtonNoBorder"] is Style s
                     && s.TargetType == typeof(Button))
                 {
                     pill.Style = s;
                 }
-                pill.Click += (_,_) => Services.Browser.Visit(link.uri);
+                pill.Click += (_,_) => Services.Browser.Visit(link.url);
                 Links.Children.Add(pill);
             }
         }

@@ -22,30 +22,11 @@ namespace s_center2.ui {
         public DeviceHelpManager? Manager {
             get => manager;
             set {
+                // The handler moves with the manager, so each "Links" change rebuilds the links once.
+                if (manager != null)
+                    manager.PropertyChanged -= Manager_PropertyChanged;
                 manager = value;
-
-                // Each assignment adds another handler and none is removed, so setting Manager
-                // twice rebuilds links twice per change.
-                manager.PropertyChanged += (_, e) => {
-                    if (e.PropertyName != "Links")
-                        return;
-                    // Buttons are appended without clearing Links first, so every "Links"
-                    // notification adds the full set again.
-                    foreach (var link in manager.Links) {
-                        var btn = new Button {
-                            Tag = "\uE721",
-                            Content = link.Item1
-                        };
-                        // The style is applied only when the resource exists and targets Button;
-                        // otherwise the default button look stays.
-                        if (Application.Current.Resources["PillButtonNoBorder"] is Style s && s.TargetType == typeof(Button))
-                            btn.Style = s;
-                        // Services and Browser are only checked when clicked, so a panel without
-                        // them throws on the first click.
-                        btn.Click += (_, _) => { Services!.Browser!.Visit(link.Item2); };
-                        Links.Children.Add(btn);
-                    }
-                };
+                manager.PropertyChanged += Manager_PropertyChanged;
             }
         }
 
@@ -54,7 +35,17 @@ namespace s_center2.ui {
                 Visibility.Visible : Visibility.Collapsed;
         }
 
+        private void Manager_PropertyChanged(object? sender, System.ComponentModel.PropertyChangedEventArgs e) {
+            if (e.PropertyName == "Links")
+                DispatcherQueue.TryEnqueue(UpdateLinks);
+        }
+
+        /// <summary>
+        /// Replaces the link buttons with one per link. The style is applied only when the resource
+        /// exists and targets Button; Services and Browser are only checked when clicked.
+        /// </summary>
         private void UpdateLinks() {
+            Links.Children.Clear();
             foreach (var link in manager!.Links) {
                 var linkButton = new Button {
                     Tag = "\uE721",

@@ -30,10 +30,17 @@ public sealed partial class GattClientControl : UserControl, IWidgetContent, IDi
         Loaded += GattClientManager_OnLoaded;
     }
 
+    /// <summary>
+    /// Loads the known UUIDs (answered from bundled files by the App's overrides) once per manager,
+    /// so discovered services and characteristics get their names.
+    /// </summary>
     private async void GattClientManager_OnLoaded(object sender, RoutedEventArgs e)
     {
-        var data = hexToBytes("02011a1aff99040522feb07178f22e0679f28f0084015a98281e");
-        var res = Ruuvi.DecodeRuuvi5Data(data);
+        if (manager == null) return;
+        manager.KnownUuids ??= GattUuidCollection.LoadFrom(
+            await Services.WebService.Get(RootUuidWeb + "service_uuids.yaml"),
+            await Services.WebService.Get(RootUuidWeb + "characteristic_uuids.yaml"),
+            await Services.WebService.Get(RootUuidWeb + "descriptors.yaml"));
     }
 
     public void Dispose()

@@ -27,9 +27,9 @@ namespace s_center2.ui
         {
             this.InitializeComponent();
 
-            // Items are added in code, so index n holds the text n+1 (index 0 shows "1"). The XAML
-            // binds MaxLength to the SelectedIndex.
-            for (int i = 1; i <= 244; i++)
+            // Items are added in code, so index n holds the text n (index 0, "0", is not sent). The
+            // XAML binds MaxLength to the SelectedIndex.
+            for (int i = 0; i <= 244; i++)
             {
                 this.ComboBoxMaxLength.Items.Add(i.ToString());
             }

@@ -18,7 +18,6 @@ using Microsoft.UI.Xaml.Controls.Primitives;
 using Microsoft.UI.Xaml.Input;
 using Windows.Foundation;
 using s_center2.u_connectXpress;
-using s_center2.Services;
 
 namespace s_center2.ui
 {
@@ -51,6 +50,30 @@ namespace s_center2.ui
             Loaded += OnLoaded;
         }
 
+        /// <summary>
+        /// Loads the known UUIDs (answered from bundled files by the App's overrides) once per
+        /// manager, and offers a blank service plus one entry per known service in the menu.
+        /// </summary>
+        private async void OnLoaded(object sender, RoutedEventArgs e)
+        {
+            if (manager == null) return;
+            manager.KnownUuids ??= GattUuidCollection.LoadFrom(
+                await Services.WebService.Get(RootUuidWeb + "service_uuids.yaml"),
+                await Services.WebService.Get(RootUuidWeb + "characteristic_uuids.yaml"),
+                await Services.WebService.Get(RootUuidWeb + "descriptors.yaml"));
+
+            serviceSelection.Items.Clear();
+            var emptyItem = new MenuFlyoutItem {Text = "<<Custom>>"};
+            emptyItem.Click += AddEmptyService_OnClick;
+            serviceSelection.Items.Add(emptyItem);
+            foreach (var entry in manager.KnownUuids.Services)
+            {
+                var item = new MenuFlyoutItem {Text = entry.ToString()};
+                item.Click += (_, _) => manager.AddService(entry.Uuid).Description = entry.Name;
+                serviceSelection.Items.Add(item);
+            }
+        }
+
         public void Dispose()
         {
             manager.PropertyChanged -= ManagerOnPropertyChanged;
@@ -77,7 +100,7 @@ namespace s_center2.ui
 
                 // Loading happens before the handler is attached, so assigning the loaded data
                 // does not write it straight back through ManagerOnPropertyChanged.
-                manager.UserProfilesData = FileService.Read(SaveFile);
+                manager.UserProfilesData = Services.FileService.Read(SaveFile);
                 manager.PropertyChanged += ManagerOnPropertyChanged;
             }
         }
@@ -89,7 +112,7 @@ namespace s_center2.ui
             // Only profile data is saved; changes to any other manager property never touch the
             // file.
             if (e.PropertyName != nameof(GattServerManager.UserProfilesData)) return;
-            FileService.Write(SaveFile, manager.UserProfilesData, false);
+            Services.FileService.Write(SaveFile, manager.UserProfilesData, false);
         }
 
         public IServiceCollection Services { get; set; }

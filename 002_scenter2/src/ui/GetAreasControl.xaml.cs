@@ -309,12 +309,11 @@ namespace s_center2.ui
             Area area = this.Area();
             AddArea(area);
             OnAddClick(area);
-            // The casts below rely on the element order that VisualChildren returns for this
-            // control's content. Changing the XAML layout makes them throw.
+            // The ListView's template root is a Border holding its ScrollViewer.
             this.ListOfAreas.ScrollIntoView(this.ListOfAreas.Items[this.ListOfAreas.Items.Count - 1]);
             ((Microsoft.UI.Xaml.Controls.ScrollViewer)
                 ((Microsoft.UI.Xaml.Controls.Border)
-                    this.Content.VisualChildren().ToList()[1]).Child).ScrollTo(0, 1);
+                    this.ListOfAreas.VisualChildren().First()).Child).ScrollTo(0, 1);
         }
 
         private void OnAddClick(Area area)

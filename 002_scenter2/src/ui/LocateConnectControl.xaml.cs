@@ -21,9 +21,9 @@ namespace s_center2.ui
         
         public static readonly DependencyProperty IsNewProperty = 
             DependencyProperty.Register(
-                nameof(IsNewProperty), 
+                nameof(IsNew), 
                 typeof(bool), 
-                typeof(ProductDescriptionControl), 
+                typeof(LocateConnectControl), 
                 new PropertyMetadata(false));
         
         private Locate locate;
@@ -35,6 +35,7 @@ namespace s_center2.ui
             this.InitializeComponent();
 
             TextBlockProduct.Text = "u-Locate";
+            TextBlockModel.Text = locate.Id;
 
             this.locate = locate;
             locate.StateChange += StateChangeHandler;

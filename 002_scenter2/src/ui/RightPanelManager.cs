@@ -174,7 +174,7 @@ public class RightPanelManager
 
     private void Device_CommandResponse(Device device, AtCommand command, AtResponse response)
     {
-        if (!command.Matches("GMM") && !command.Matches("CGMM")) return;
+        if (!command.Matches("AT+GMM") && !command.Matches("AT+CGMM")) return;
 
         productsPanel.DispatcherQueue.TryEnqueue(() => ProductChanged(device));
     }
@@ -204,7 +204,9 @@ public class RightPanelManager
     {
         if(product is Device device)
         {
-            return new DeviceHelpControl { Services = services, Manager = new DeviceHelpManager(device, cache) };
+            var manager = device.GetManager<DeviceHelpManager>(helpPanel.DispatcherQueue);
+            manager.AssignCache(cache);
+            return new DeviceHelpControl { Services = services, Manager = manager };
         }
         return null;
     }

@@ -77,9 +77,9 @@ public sealed partial class WiFiCredentialControl : UserControl, IWidgetContent
             TextBlockSecurity.Text = "Open";
         }
 
-        // This is a numeric test, not a bitwise one: it is true whenever the flags add up to more
-        // than the EAP bit on its own.
-        if (result.AuthenticationSuites > AuthenticationSuite.Ieee8021XEapUnspecified)
+        // WPA is offered for a pre-shared key or any WPA version bit.
+        if ((result.AuthenticationSuites & (AuthenticationSuite.PreSharedKey | AuthenticationSuite.Wpa
+                                            | AuthenticationSuite.Wpa2 | AuthenticationSuite.Wpa3)) != 0)
         {
             List<int> version = [];
             if ((result.AuthenticationSuites & AuthenticationSuite.Wpa3) != 0)
@@ -98,8 +98,8 @@ public sealed partial class WiFiCredentialControl : UserControl, IWidgetContent
             }
 
             // Versions are added newest first, so the label names the highest one: Wpa2 with
-            // PreSharedKey gives WPA2-PSK, and Wpa3 with Wpa2 gives WPA3.
-            string suite = $"WPA{version[0]}";
+            // PreSharedKey gives WPA2-PSK, Wpa3 with Wpa2 gives WPA3, and a bare PSK gives WPA-PSK.
+            string suite = version.Count > 0 ? $"WPA{version[0]}" : "WPA";
 
             if ((result.AuthenticationSuites & AuthenticationSuite.PreSharedKey) != 0)
             {

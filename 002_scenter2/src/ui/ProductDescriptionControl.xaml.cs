@@ -87,7 +87,7 @@ namespace s_center2.ui
         public event RoutedEventHandler ClickButton5;
         public event RoutedEventHandler ClickButton6;
 
-        private static Visibility ToVisibility(string visibility) =>
+        private Visibility ToVisibility(string visibility) =>
             visibility == nameof(Visibility.Collapsed) ? Visibility.Collapsed : Visibility.Visible;
 
         private void NavigationButton_OnClick(object sender, RoutedEventArgs e)

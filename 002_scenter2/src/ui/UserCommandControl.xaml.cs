@@ -30,20 +30,20 @@ public sealed partial class UserCommandControl : UserControl
         set => SetValue(CommandProperty, value);
     }
 
-    private static bool Editable(AtManualCommand command) => command is { IsEditable: true };
+    private bool Editable(AtManualCommand command) => command is { IsEditable: true };
 
-    private static bool ReadOnly(AtManualCommand command) => !Editable(command);
+    private bool ReadOnly(AtManualCommand command) => !Editable(command);
 
-    private static Visibility ReadOnlyVisibility(AtManualCommand command) =>
+    private Visibility ReadOnlyVisibility(AtManualCommand command) =>
         command is { IsEditable: false } ? Visibility.Visible : Visibility.Collapsed;
 
-    private static Visibility EditableVisibility(AtManualCommand command) =>
+    private Visibility EditableVisibility(AtManualCommand command) =>
         command is { IsEditable: true } ? Visibility.Visible : Visibility.Collapsed;
 
     /// <summary>
     /// One line per response syntax followed by its description.
     /// </summary>
-    private static string ResponsesText(AtManualCommand command) =>
+    private string ResponsesText(AtManualCommand command) =>
         command == null ? "" : string.Join("\n", command.ResponseList.Select(r => $"{r.Syntax}  {r}"));
 
     private void Copy_OnClick(object sender, RoutedEventArgs e)

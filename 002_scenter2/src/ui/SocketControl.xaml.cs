@@ -71,7 +71,8 @@ namespace s_center2.ui
         private void UpdateSockets()
         {
             var selected = SocketList.SelectedItem as AtSocket;
-            var sockets = manager.Sockets;
+            // A copy, as closed sockets leave the manager's list on the device's reading thread.
+            var sockets = new List<AtSocket>(manager.Sockets);
             foreach (var socket in watched.FindAll(s => !sockets.Contains(s)))
             {
                 Unwatch(socket);

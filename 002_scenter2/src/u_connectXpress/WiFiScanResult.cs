@@ -16,7 +16,7 @@ namespace s_center2.u_connectXpress
             // Fields that do not parse as numbers become 0.
             Channel = line[2].ToInt(0);
             Rssi = line[3].ToInt(0);
-            AuthenticationSuites = line[4].ToInt(0);
+            AuthenticationSuites = (AuthenticationSuite)line[4].ToInt(0);
             UnicastCiphers = line[5].ToInt(0);
             GroupCiphers = line[6].ToInt(0);
         }
@@ -34,7 +34,7 @@ namespace s_center2.u_connectXpress
         public int Rssi
         { get; }
 
-        public int AuthenticationSuites
+        public AuthenticationSuite AuthenticationSuites
         { get; }
 
         public int UnicastCiphers
@@ -52,34 +52,34 @@ namespace s_center2.u_connectXpress
         {
             get
             {
-                if (AuthenticationSuites == 0)
+                if (AuthenticationSuites == AuthenticationSuite.None)
                 {
                     return "Open";
                 }
 
                 List<string> temp = new List<string>();
 
-                if ((AuthenticationSuites & 0x01) != 0)
+                if ((AuthenticationSuites & AuthenticationSuite.SharedSecret) != 0)
                 {
                     temp.Add("shared secret");
                 }
-                if ((AuthenticationSuites & 0x02) != 0)
+                if ((AuthenticationSuites & AuthenticationSuite.PreSharedKey) != 0)
                 {
                     temp.Add("PSK");
                 }
-                if ((AuthenticationSuites & 0x04) != 0)
+                if ((AuthenticationSuites & AuthenticationSuite.Ieee8021XEapUnspecified) != 0)
                 {
                     temp.Add("EAP");
                 }
-                if ((AuthenticationSuites & 0x08) != 0)
+                if ((AuthenticationSuites & AuthenticationSuite.Wpa) != 0)
                 {
                     temp.Add("WPA");
                 }
-                if ((AuthenticationSuites & 0x10) != 0)
+                if ((AuthenticationSuites & AuthenticationSuite.Wpa2) != 0)
                 {
                     temp.Add("WPA2");
                 }
-                if ((AuthenticationSuites & 0x20) != 0)
+                if ((AuthenticationSuites & AuthenticationSuite.Wpa3) != 0)
                 {
                     temp.Add("WPA3");
                 }
@@ -131,7 +131,7 @@ namespace s_center2.u_connectXpress
         public override string ToString()
         {
             // Same field order as the scan line, with the SSID quoted again.
-            return $"{Bssid},\"{Ssid}\",{Channel},{Rssi},{AuthenticationSuites},{UnicastCiphers},{GroupCiphers}";
+            return $"{Bssid},\"{Ssid}\",{Channel},{Rssi},{(int)AuthenticationSuites},{UnicastCiphers},{GroupCiphers}";
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using Microsoft.UI.Dispatching;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
@@ -9,14 +10,11 @@ namespace s_center2.ui;
 
 public sealed partial class WiFiConnectionControl : UserControl, IWidgetContent, IDisposable
 {
-    private readonly WiFiConnectionManager manager;
+    private WiFiConnectionManager manager;
 
     public WiFiConnectionControl()
     {
         InitializeComponent();
-
-        manager = new WiFiConnectionManager();
-        manager.Scanned += OnScan;
 
         // Passing nulls only sets the empty-selection captions, because the combo box starts with
         // no selection.
@@ -25,15 +23,16 @@ public sealed partial class WiFiConnectionControl : UserControl, IWidgetContent,
 
     public IProduct Product
     {
-        get => manager.Device;
+        get => manager?.Device;
         set
         {
-            manager.Device = value as Device;
-            foreach (var station in manager.Stations)
+            if (value is not Device device)
             {
-                station.Device = manager.Device;
-                station.Clear();
+                return;
             }
+
+            manager = device.GetManager<WiFiConnectionManager>(DispatcherQueue);
+            manager.PropertyChanged += OnScan;
         }
     }
 
@@ -46,17 +45,17 @@ public sealed partial class WiFiConnectionControl : UserControl, IWidgetContent,
 
     public bool AvailableForProduct(IProduct product) => product is Device;
 
-    /// <summary>
-    /// Swapping in the null device detaches the manager without leaving a null reference.
-    /// </summary>
-    public void Dispose() => manager.Device = NullDevice.Instance;
+    public void Dispose()
+    {
+        if (manager != null) manager.PropertyChanged -= OnScan;
+    }
 
     private void ButtonConnect_OnClick(object sender, RoutedEventArgs e)
     {
         // Only the first station is ever configured; connect and disconnect both use index 0.
         var station = manager.Stations[0];
 
-        station.Network(SsidTextBox.Text, null, -1);
+        station.SetSsid(SsidTextBox.Text);
         station.AddressDhcp();
 
         // An empty passphrase selects open security, anything else WPA.
@@ -69,10 +68,10 @@ public sealed partial class WiFiConnectionControl : UserControl, IWidgetContent,
             station.SecurityWpa(PasswordBoxWpa.Password, false);
         }
 
-        station.Up();
+        station.Connect();
     }
 
-    private void ButtonDisconnect_OnClick(object sender, RoutedEventArgs e) => manager.Stations[0].Down();
+    private void ButtonDisconnect_OnClick(object sender, RoutedEventArgs e) => manager.Stations[0].Disconnect();
 
     private void ButtonScan_OnClick(object sender, RoutedEventArgs e) => manager.Scan();
 
@@ -93,21 +92,26 @@ public sealed partial class WiFiConnectionControl : UserControl, IWidgetContent,
 
         SsidTextBox.Text = scanResult.Ssid;
         ResultBssid.Text = "Physical Address: " + scanResult.Bssid;
-        ResultAuthentication.Text = "Suites: " + scanResult.AuthenticationSuitesString();
-        ResultCipher1.Text = "Unicast Ciphers: " + scanResult.UnicastCiphersString();
-        ResultCipher2.Text = "Group Ciphers: " + scanResult.GroupCiphersString();
+        ResultAuthentication.Text = "Suites: " + scanResult.AuthenticationSuitesString;
+        ResultCipher1.Text = "Unicast Ciphers: " + scanResult.UnicastCiphersString;
+        ResultCipher2.Text = "Group Ciphers: " + scanResult.GroupCiphersString;
     }
 
-    private void OnScan()
+    private void OnScan(object sender, PropertyChangedEventArgs e)
     {
-        // Scanned may be raised off the UI thread, so the list is rebuilt through the dispatcher
-        // queue; items are cleared first so indices keep matching manager.ScanResults.
+        // Only a new result list rebuilds the combo box. The list is rebuilt through the
+        // dispatcher queue; items are cleared first so indices keep matching manager.ScanResults.
+        if (e.PropertyName != nameof(WiFiConnectionManager.ScanResults))
+        {
+            return;
+        }
+
         DispatcherQueue.TryEnqueue(() =>
         {
             ScanResults.Items.Clear();
             foreach (var result in manager.ScanResults)
             {
-                ScanResults.Items.Add(new ComboBoxItem { Content = result.Summary() });
+                ScanResults.Items.Add(new ComboBoxItem { Content = result.ToString() });
             }
 
             if (manager.ScanResults.Count > 0)

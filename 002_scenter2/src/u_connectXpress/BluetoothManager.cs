@@ -68,7 +68,7 @@ namespace s_center2.u_connectXpress
                 // Cleared before the status check so that a failed scan does not leave the flag
                 // stuck on.
                 IsDiscovering = false;
-                if (response.Status != AtStatus.OK)
+                if (response.Status != AtStatus.Ok)
                 {
                     return;
                 }

@@ -123,7 +123,7 @@ namespace s_center2.u_connectXpress
         /// </summary>
         private void OnCommandResponse(Device d, AtCommand command, AtResponse response)
         {
-            if (response.Status != ResponseStatus.Ok)
+            if (response.Status != AtStatus.Ok)
             {
                 return;
             }

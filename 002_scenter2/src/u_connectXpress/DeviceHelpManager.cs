@@ -39,7 +39,7 @@ namespace s_center2.u_connectXpress
         /// </summary>
         void OnResponse(Device d, AtCommand command, AtResponse response)
         {
-            if (response.Status != AtResponse.Success) return;
+            if (response.Status != AtStatus.Ok) return;
             if (!command.Matches("AT+GMM") && !command.Matches("AT+CGMM")) return;
 
             Device.Description = response[0][0].ToUnquotedString();

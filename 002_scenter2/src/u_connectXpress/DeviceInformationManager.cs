@@ -72,7 +72,7 @@ namespace s_center2.u_connectXpress
 
         public void OnResponse(Device d, AtCommand command, AtResponse response)
         {
-            if (response.Status != AtResponse.Success) return;
+            if (response.Status != AtStatus.Ok) return;
 
             // ATI9 replies with the version in parameter 0 and the application name in parameter 1
             // of the first line.

@@ -136,7 +136,7 @@ namespace s_center2.u_connectXpress
         {
             // Only successful responses change the model; errors and timeouts leave services
             // untouched.
-            if (response.Status != ResponseStatus.OK)
+            if (response.Status != AtStatus.Ok)
                 return;
 
             if (command.Matches(ServiceDiscover))

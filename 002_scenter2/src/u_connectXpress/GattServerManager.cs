@@ -272,7 +272,7 @@ namespace s_center2.u_connectXpress
 
         private void OnCommandResponse(Device d, AtCommand command, AtResponse response)
         {
-            if (command.Matches(DefineService) && response.Status == ResponseStatus.OK)
+            if (command.Matches(DefineService) && response.Status == AtStatus.Ok)
             {
                 // Locates the service by UUID, or creates one so commands typed by hand also
                 // appear in the current profile.
@@ -280,7 +280,7 @@ namespace s_center2.u_connectXpress
                 definingService.AssignHandle(response[0][0].ToInt(-1));
             }
             else if ((command.Matches(DefineCharacteristic) || command.Matches(DefineHostControlledCharacteristic))
-                     && response.Status == ResponseStatus.OK && definingService != null)
+                     && response.Status == AtStatus.Ok && definingService != null)
             {
                 definingCharacteristic = GetOrCreateCharacteristic(command);
                 definingCharacteristic.AssignHandle(response[0][0].ToInt(-1));
@@ -288,13 +288,13 @@ namespace s_center2.u_connectXpress
                 definingCharacteristic.AssignCccd(response[0][1].ToInt(-1));
             }
             else if (command.Matches(DefineDescriptor) &&
-                     response.Status == ResponseStatus.OK && definingCharacteristic != null)
+                     response.Status == AtStatus.Ok && definingCharacteristic != null)
             {
                 var descriptor = GetOrCreateDescriptor(command);
                 descriptor.AssignHandle(response[0][0].ToInt(-1));
             }
             else if (command.Matches(ActivateService)
-                && response.Status == ResponseStatus.OK && definingService != null)
+                && response.Status == AtStatus.Ok && definingService != null)
             {
                 // Clearing the defining state afterwards stops later define responses from
                 // attaching to this service.

@@ -108,6 +108,8 @@ namespace s_center2.u_connectXpress
                     try
                     {
                         int read = await socket.ReceiveAsync(bytes, SocketFlags.None);
+                        // A TCP read of 0 bytes means the other end has closed; closing ends the loop.
+                        if (read == 0 && Type != SocketType.Udp) CloseInternal();
                         OnRead(read);
                     }
                     catch

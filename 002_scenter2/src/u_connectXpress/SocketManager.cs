@@ -87,7 +87,7 @@ namespace s_center2.u_connectXpress
 
         private void OnCommandResponse(Device d, AtCommand command, AtResponse response)
         {
-            if (response.Status == AtStatus.OK && command.Matches(CreateCommand))
+            if (response.Status == AtStatus.Ok && command.Matches(CreateCommand))
             {
                 int handle = response[0][0].ToInt(0);
                 // Protocol and IP version come from the arguments of the command that was sent,

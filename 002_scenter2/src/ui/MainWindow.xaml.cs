@@ -321,7 +321,7 @@ namespace s_center2.ui
                     devicePanel.Configure += (_, d) => {
                         // Configuration is allowed only while the device is closed; otherwise the
                         // click is ignored.
-                        if (d.State() != AbstractDevice.DeviceState.Closed)
+                        if (d.State() != Device.States.Closed)
                             return;
                         DeviceConfigurationPage.Device = d;
                         DeviceConfigurationPage.UpdateComPortList(GetPorts());
@@ -658,7 +658,7 @@ namespace s_center2.ui
             if (device is not SerialPortDevice serialPortDevice)
                 return;
             // Only a closed serial-port device in an open workspace can be moved to another port.
-            if (device.State() != AbstractDevice.DeviceState.Closed || currentWorkSpace == null)
+            if (device.State() != Device.States.Closed || currentWorkSpace == null)
                 return;
             serialPortDevice.ReassignPortName(newPort);
 

@@ -48,6 +48,7 @@ namespace s_center2.u_connectXpress
         private readonly Dictionary<Type, DeviceManager> managers = new Dictionary<Type, DeviceManager>();
         private AtCommand pending;
         private int sent;
+        private Task reading = Task.CompletedTask;
         private States state = States.Closed;
 
         protected Device()
@@ -100,6 +101,8 @@ namespace s_center2.u_connectXpress
 
             state = States.Opening;
             OnStateChange();
+            // The read loop of the last open must end first, or two loops would share the buffer.
+            await reading;
             while (state == States.Opening)
             {
                 if (!await OpenInternal())
@@ -112,7 +115,7 @@ namespace s_center2.u_connectXpress
                 state = States.Open;
                 inbound.Clear();
                 OnStateChange();
-                Task reading = AsyncRead(buffer);
+                reading = AsyncRead(buffer);
                 _ = reading.ContinueWith(t => Closed());
                 return true;
             }

@@ -154,7 +154,7 @@ namespace s_center2.ui
         /// </summary>
         public async Task<AtManual> GetManualFor(Device device)
         {
-            return manual ?? (manual = AtManual.From(await WebService.Get("https://vendor.example/api/s-center2/at-manual.yaml")));
+            return manual ?? (manual = AtManual.From(await WebService.Get("https://welranix.com/api/s-center2/at-manual.yaml")));
         }
 
         /// <summary>

@@ -8,7 +8,7 @@ namespace s_center2.u_connectXpress
 {
     /// <summary>
     /// Represents a socket in a module.
-    /// Created from a handle received from <see cref="AtSocketManager"/>.
+    /// Created from a handle received from <see cref="SocketManager"/>.
     /// </summary>
     public class AtSocket : INotifyPropertyChanged
     {
@@ -50,7 +50,7 @@ namespace s_center2.u_connectXpress
             // initial state depends on if a remote host is given during construction
             // as servers receive their connection through the listen command
             // whereas clients need to specify their destination
-            state = string.IsNullOrEmpty(remoteHost) ? SocketState.Ready : SocketState.Connected;
+            state = string.IsNullOrEmpty(remoteHost) ? SocketState.Created : SocketState.Connected;
             // The port stays 0 until a connect, listen or peer response sets it.
             host = remoteHost ?? "";
             port = 0;
@@ -150,14 +150,14 @@ namespace s_center2.u_connectXpress
                     _ => "Ready",
                 }
             );
-            if (State is not (SocketState.Ready or SocketState.Closed) &&
+            if (State is not (SocketState.Created or SocketState.Closed) &&
                 !string.IsNullOrEmpty(Host))
             {
                 text.Append(Host);
                 text.Append(':');
             }
             // Port is never set to -1 in this class, so an active socket with no port yet shows 0.
-            if (State is not (SocketState.Ready or SocketState.Closed) &&
+            if (State is not (SocketState.Created or SocketState.Closed) &&
                 Port != -1)
             {
                 text.Append(Port);

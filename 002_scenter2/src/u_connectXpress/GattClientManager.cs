@@ -185,7 +185,27 @@ namespace s_center2.u_connectXpress
                     // user action.
                     if (serverCharacteristic.Read)
                         Device.Command(new(ReadCommand, line[0], line[3]));
+                    // Descriptors lie after the value handle, up to the next characteristic's
+                    // declaration or the end of the service.
+                    var next = response.Lines.IndexOf(line) + 1;
+                    var end = next < response.Lines.Count ? AtValue.From(response.Lines[next][1].ToInt() - 1) : command[2];
+                    Device.Command(new(DescriptorDiscover, line[0], line[3], end));
                     service.Characteristics.Add(serverCharacteristic);
+                }
+            }
+
+            if (command.Matches(DescriptorDiscover))
+            {
+                // Field 1 of the discovery command is the characteristic value handle; each line
+                // gives a descriptor's handle at 2 and UUID at 3.
+                if (GetValueByHandle(command[1].ToInt(0)) is not GattServerCharacteristic characteristic)
+                    return;
+                foreach (var line in response.Lines)
+                {
+                    var descriptor = new GattServerDescriptor { Uuid = line[3].ToUnquotedString() };
+                    descriptor.Description = KnownUuids?.NameOfDescriptor(descriptor.Uuid);
+                    descriptor.AssignHandle(line[2].ToInt(-1));
+                    characteristic.Descriptors.Add(descriptor);
                 }
             }
 

@@ -103,16 +103,15 @@ namespace s_center2.u_connectXpress
         {
             if (response.Name.Equals(IncomingEvent))
             {
-                // The third value of the event is passed where the handle goes in the created
-                // socket.
-                int length = response[2].ToInt(0);
-                // Protocol and IP version are copied from a known socket with the event's first
-                // value as handle; if none matches, TCP over IPv4 is assumed.
-                AtSocket socket = sockets.Find(s => s.Handle == response[0].ToInt(0));
+                // The event's first value is the handle of the new socket.
+                int handle = response[0].ToInt(0);
+                // Protocol and IP version are copied from a known socket with that handle; if none
+                // matches, TCP over IPv4 is assumed.
+                AtSocket socket = sockets.Find(s => s.Handle == handle);
                 SocketProtocol prot = socket?.Protocol ?? SocketProtocol.Tcp;     //hard to tell in advance... might have to default to Tcp
                 InternetProtocol ip = socket?.IpVersion ?? InternetProtocol.Version4;
                 string data = response[1].ToUnquotedString();
-                AtSocket newSocket = new AtSocket(this.Device, length, prot, ip, data);
+                AtSocket newSocket = new AtSocket(this.Device, handle, prot, ip, data);
                 AddSocket(newSocket);
                 newSocket.Peer();
             }

@@ -14,6 +14,7 @@ public class GattTests
         Until(() => client.Services.Count == 2 && client.Services[1].Descriptors.Count == 2, "discovery");
         Assert.Equal("0012F3A4B5C6p", client.Address);
         Assert.Equal("50656572", client.Services[0].Characteristics.Single().Value);
+        Assert.Empty(client.Services[0].Descriptors);
         var service = client.Services[1];
         Assert.Equal("180D", service.Uuid);
         var measurement = service.Characteristics.Single(c => c.Uuid == "2A37");

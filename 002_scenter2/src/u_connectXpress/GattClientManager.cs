@@ -197,10 +197,11 @@ namespace s_center2.u_connectXpress
             if (command.Matches(DescriptorDiscover))
             {
                 // Field 1 of the discovery command is the characteristic value handle; each line
-                // gives a descriptor's handle at 2 and UUID at 3.
+                // gives a descriptor's handle at 2 and UUID at 3. An answer without descriptors
+                // has only an empty line.
                 if (GetValueByHandle(command[1].ToInt(0)) is not GattServerCharacteristic characteristic)
                     return;
-                foreach (var line in response.Lines)
+                foreach (var line in response.Lines.Where(l => l.Values.Count > 0))
                 {
                     var descriptor = new GattServerDescriptor { Uuid = line[3].ToUnquotedString() };
                     descriptor.Description = KnownUuids?.NameOfDescriptor(descriptor.Uuid);

@@ -30,6 +30,11 @@ def add(m, sock, peer=None):
     return h
 
 
+def alive(m, st, h, s):
+    """False once the host closed the socket or the module restarted (its sockets are then gone)."""
+    return m.areas.get("sockets") is st and st["socks"].get(h) is s
+
+
 def reader(m, st, h, s):
     """Collects what the peer sends; announces it when nothing was waiting, and the peer's close."""
     while True:
@@ -38,7 +43,7 @@ def reader(m, st, h, s):
         except OSError:
             data = b""
         with m.lock:
-            if st["socks"].get(h) is not s:
+            if not alive(m, st, h, s):
                 return
             if not data:
                 del st["socks"][h]
@@ -58,7 +63,7 @@ def acceptor(m, st, h, s):
         except OSError:
             return
         with m.lock:
-            if st["socks"].get(h) is not s:
+            if not alive(m, st, h, s):
                 conn.close()
                 return
             new = add(m, conn, peer)
@@ -92,7 +97,7 @@ def connect(m, cmd):
         except OSError:
             ok = False
         with m.lock:
-            if st["socks"].get(h) is not s:
+            if not alive(m, st, h, s):
                 return
             if ok:
                 m.urc("+UESOC:%d" % h)

@@ -199,7 +199,7 @@ namespace s_center2.u_connectXpress
                 device.UnsolicitedResponse -= UnsolicitedResponse;
                 State = SocketState.Closed;
             }
-            if (response.Status != ResponseStatus.Ok)
+            if (response.Status != AtStatus.Ok)
             {
                 return;
             }

@@ -11,7 +11,9 @@ public class BluetoothManagerTests
         var manager = Open(module).GetManager<BluetoothManager>(null);
 
         manager.Discover();
-        Until(() => !manager.IsDiscovering && manager.DiscoveredDevices.Count == 1, "the peer discovered");
+        // The device is listed before its name and data are filled in.
+        Until(() => manager.DiscoveredDevices.Count == 1 && manager.DiscoveredDevices[0].Services != "", "the peer discovered");
+        Assert.False(manager.IsDiscovering);
         var peer = manager.DiscoveredDevices[0];
         Assert.Equal("Peer", peer.LocalName);
         Assert.Equal("0D18", peer.Services);

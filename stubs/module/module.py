@@ -15,7 +15,7 @@ import time
 sys.path.insert(0, os.path.dirname(os.path.abspath(__file__)))
 from core import Module
 
-AREAS = ["general", "device"]
+AREAS = ["general", "device", "security", "mqtt"]
 
 
 def serve(module, conn):

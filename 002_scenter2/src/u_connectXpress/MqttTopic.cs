@@ -55,7 +55,7 @@ namespace s_center2.u_connectXpress
 		public ObservableCollection<MqttMessage> PublishedMessages { get; }
 
 		public void
-		Publish(IList<byte> data, QualityOfService qos, bool retain)
+		Publish(IList<byte> data, QualityOfService qos, bool retain = false)
 		{
 			manager.Publish(Topic, data, qos, retain);
 		}

@@ -1,5 +1,5 @@
-using s_center2;
 using System.Collections.Concurrent;
+using s_center2;
 using s_center2.u_connectXpress;
 using Xunit;
 using static s_center2.u_connectXpress.CertificateManager;

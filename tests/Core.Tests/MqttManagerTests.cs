@@ -52,12 +52,12 @@ public class MqttManagerTests
             (mqtt.HostPort, mqtt.ClientId, mqtt.Username, mqtt.KeepAlive, mqtt.LastWillTopic, mqtt.LastWillMessage,
              mqtt.LastWillQualityOfService, mqtt.LastWillRetain, mqtt.IsTls, mqtt.CaCertificateName,
              mqtt.ClientCertificateName, mqtt.ClientPrivateKeyName);
-        var expected = ("broker.local:8883", "", "", 65535, "will/topic", "gone", QualityOfService.AtLeastOnce, true,
+        var expected = ("broker.local:8883", "", "", 65535, "will/topic", "gone", QualityOfService.ExactlyOnce, true,
             true, "", "client.pem", "client.key");
 
         mqtt.SetParameters("broker.local", 8883, " ", "", "");
         mqtt.SetKeepAlive(70000);
-        mqtt.SetLastWillAndTestament("will/topic", "gone", QualityOfService.AtLeastOnce, true);
+        mqtt.SetLastWillAndTestament("will/topic", "gone", QualityOfService.ExactlyOnce, true);
         mqtt.SetTls(true, "", "client.pem", "client.key");
         foreach (var name in new[] { "AT+UMQCP", "AT+UMQKA", "AT+UMQLWT", "AT+UMQTLS" })
             Assert.Equal(AtStatus.Ok, Answer(answers, name).Status);
@@ -102,6 +102,10 @@ public class MqttManagerTests
         Assert.True(topic.IsSubscribed);
         Assert.Equal("hello, you", Assert.Single(topic.PublishedMessages).Summary);
         Assert.Equal("hello, you", topic.ReceivedMessages[0].Summary);
+        topic.IsSubscribed = false;
+        Until(() => !topic.IsSubscribed);
+        topic.IsSubscribed = true;
+        Until(() => topic.IsSubscribed);
 
         mqtt.Device.Command(AtCommand.From("AT+CPWROFF"));
         Until(() => !mqtt.Connected);

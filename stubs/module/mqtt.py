@@ -2,7 +2,8 @@
 # stand-in itself as the broker. A message published to a topic the client subscribes to comes back:
 # "+UEMQDA:0,<length>", then AT+UMQRB=0 reads "+UMQRB:0,"<topic>",<hex bytes>" (AT+UMQRS=0 reads it as
 # "+UMQRS:0,"<topic>","<text>""). Connecting needs a host and port, and with TLS the named certificates
-# in the store (security.py); it answers OK, then "+UEMQC:0" or "+UEMQDC:0". A set form with fewer
+# in the store (security.py); it answers OK, then "+UEMQC:0" or "+UEMQDC:0,1" (a disconnect gives
+# "+UEMQDC:0,0"; these reasons are the stand-in's own). A set form with fewer
 # optional values sets the rest to empty; a form with only the id reads.
 from core import command, AtError
 import security
@@ -69,7 +70,7 @@ def connect(m, cmd):
         (not ca or security.stored(0, ca)) and (not cert or security.stored(1, cert)) and
         (not key or security.stored(2, key))))
     st["connected"] = up
-    m.later(0.1, lambda: m.urc("+UEMQC:0" if up else "+UEMQDC:0"))
+    m.later(0.1, lambda: m.urc("+UEMQC:0" if up else "+UEMQDC:0,1"))
 
 
 @command("AT+UMQDC")
@@ -78,7 +79,7 @@ def disconnect(m, cmd):
     reading(cmd)
     if st["connected"]:
         st.update(connected=False, topics=set(), inbox=[])
-        m.later(0.1, lambda: m.urc("+UEMQDC:0"))
+        m.later(0.1, lambda: m.urc("+UEMQDC:0,0"))
 
 
 @command("AT+UMQS")

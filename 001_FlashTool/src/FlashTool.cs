@@ -272,7 +272,7 @@ namespace FlashTool
 
                 dat = new SecureBootContainer(filename);
                 FileInformation SoftDevice = dat.getFileInformationbyLabel("SoftDevice");
-                searchPath = Path.GetDirectoryName(filename) + "\\";
+                searchPath = Path.GetDirectoryName(Path.GetFullPath(filename)) + Path.DirectorySeparatorChar;
                 string FilenameSoftDevice = searchPath + SoftDevice.File;
 
                 FlashLoader.fWInformation infDevice = new FlashLoader.fWInformation(false, baud);
@@ -313,7 +313,7 @@ namespace FlashTool
                 inf.fwName = Connectivity.Version;
                 inf.flags = Connectivity.Permissions;
                 inf.address = Connectivity.Address;
-                searchPath = Path.GetDirectoryName(filename) + "\\";
+                searchPath = Path.GetDirectoryName(Path.GetFullPath(filename)) + Path.DirectorySeparatorChar;
                 filename = searchPath + Connectivity.File;
 
                 using (StreamReader streamReader = new StreamReader(searchPath + Connectivity.SignatureFile))
@@ -326,7 +326,7 @@ namespace FlashTool
                 // dat was loaded by the NINA-B1/ANNA-B1 block above, which always runs for these
                 // device names.
                 FileInformation Connectivity = dat.getFileInformationbyLabel("ConnectivitySoftware");
-                searchPath = Path.GetDirectoryName(filename) + "\\";
+                searchPath = Path.GetDirectoryName(Path.GetFullPath(filename)) + Path.DirectorySeparatorChar;
                 filename = searchPath + Connectivity.File;
                 inf = new FlashLoader.fWInformation(false, baud);
                 inf.fwName = Connectivity.File;
@@ -435,6 +435,7 @@ namespace FlashTool
                     {
                         fireWare.updateBinaryBlob(serialPort, filenamePartitionTable, infPartitionTable, ShowProgress);
                     }
+                    serialPort.Close();
                 }
             }
             

@@ -15,7 +15,7 @@ import time
 sys.path.insert(0, os.path.dirname(os.path.abspath(__file__)))
 from core import Module
 
-AREAS = ["general"]
+AREAS = ["general", "flash"]
 
 
 def serve(module, conn):
@@ -63,6 +63,8 @@ def main():
     print("listening on 127.0.0.1:%d" % port, flush=True)
     if options.tty:
         holder = bridge(port, options.tty)
+        for area in AREAS:  # an area may watch the pty, e.g. for DTR (flash.py)
+            getattr(sys.modules[area], "tty_attached", lambda m, pts: None)(module, os.ttyname(holder))
         print("tty %s" % options.tty, flush=True)
     while True:
         conn, _ = server.accept()

@@ -5,7 +5,7 @@ using Xunit;
 
 public class AtCommandTests
 {
-    static (int code, string output) Run(params string[] args)
+    internal static (int code, string output) Run(params string[] args)
     {
         var output = new StringWriter();
         int code = new FlashTool.FlashTool(output).Run(args);

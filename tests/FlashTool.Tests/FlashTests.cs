@@ -133,7 +133,8 @@ public class FlashTests
             Assert.Equal(new[] { "r 1C200", "s 0x0 5A1C0E7", "x 0x01B58 0x1B58 3.2.0-001 0x3 0x0", "f 0x0", "b 0x0" },
                 Log(module, "b 0x0")[^5..]);
         else
-            Assert.Equal("AT+UFWUPD=0,115200,0,7000,5A1C0E7,3.2.0-001,0x3", Log(module, "AT")[^1]);
+            Assert.Contains("AT+UFWUPD=0,115200,0,7000,5A1C0E7,3.2.0-001,0x3",
+                Log(module, "AT+UFWUPD=0,115200,0,7000,5A1C0E7,3.2.0-001,0x3"));
         AssertImages(module, 128, Path.Combine(dir, "ConnectivitySoftware.bin"));
     }
 

@@ -3,8 +3,8 @@
  * events. Start builds command-line arguments from the device, baud rate and configuration, then
  * raises FlashStarted. It runs the tool on a background task inside the port's HoldWhile and
  * finally raises FlashEnded with whether the exit code was zero. Text the tool writes goes through
- * an EventWriter into WriteEvent, which raises FlashMessage and, when the text holds exactly two
- * numbers, FlashProgress.
+ * an EventWriter into WriteEvent, which raises FlashMessage and, for the tool's progress text
+ * ("5KB/20KB"), FlashProgress in percent.
  */
 using System.Threading.Tasks;
 using System.Text.RegularExpressions;
@@ -63,15 +63,16 @@ namespace s_center2.u_connectXpress
         {
             OnMessage(text);
 
-            var matches = ProgressPattern.Matches(text);
-            // Texts with any other count of numbers are passed on only as messages; for example,
-            // "Block 3 of 12" yields a progress of 0.25.
-            if (matches.Count != 2) return;
+            var match = ProgressPattern.Match(text);
+            // Other texts, even with two numbers such as the line naming the firmware file, are
+            // passed on only as messages; so is "0KB/0KB" (an image under 1 KB).
+            if (!match.Success || match.Groups[2].Value == "0") return;
 
-            var current = double.Parse(matches[0].Value);
-            var total = double.Parse(matches[1].Value);
+            var current = double.Parse(match.Groups[1].Value);
+            var total = double.Parse(match.Groups[2].Value);
 
-            OnProgress(current / total);
+            // In percent, the range of the progress bar in FlashControl: "5KB/20KB" yields 25.
+            OnProgress(100 * current / total);
         }
 
         /// <summary>
@@ -159,7 +160,7 @@ namespace s_center2.u_connectXpress
             FlashEnded?.Invoke(this, success);
         }
 
-        private static readonly Regex ProgressPattern = new Regex(@"\d+");
+        private static readonly Regex ProgressPattern = new Regex(@"^(\d+)KB/(\d+)KB$");
 
         public delegate void FlashStartedHandler(FlashManager manager);
 

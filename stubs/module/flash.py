@@ -17,6 +17,7 @@ DTR = {"level": False, "pulses": 0, "changes": 0}
 
 
 def log(m, line):
+    os.makedirs(m.options.images, exist_ok=True)
     with open(os.path.join(m.options.images, "commands.log"), "a") as f:
         f.write(line + "\n")
 

@@ -12,7 +12,7 @@ import zlib
 from core import command, AtError
 
 SOH, STX, EOT, ACK, NAK, CAN = 0x01, 0x02, 0x04, 0x06, 0x15, 0x18
-IMAGES = []                      # (id, data) of each image received, kept across restarts
+IMAGES = []                      # each image received, kept across restarts
 DTR = {"level": False, "pulses": 0, "changes": 0}
 
 
@@ -26,8 +26,8 @@ class Receiver:
     """XMODEM receiver: 'C' until the first block, ACK or NAK per block (number and CRC-16), ACK on EOT,
     then the image is saved and done(m) runs; the bytes it returns go out with the ACK."""
 
-    def __init__(self, m, done, image_id=None):
-        self.done, self.image_id = done, image_id
+    def __init__(self, m, done):
+        self.done = done
         self.buf, self.data, self.block, self.started = bytearray(), bytearray(), 0, False
         m.set_handler(self)
         m.later(0.2, lambda: self.tick(m))
@@ -41,7 +41,7 @@ class Receiver:
         for b in data:
             if not self.buf:
                 if b == EOT:
-                    IMAGES.append((self.image_id, bytes(self.data)))
+                    IMAGES.append(bytes(self.data))
                     with open(os.path.join(m.options.images, "image%d.bin" % len(IMAGES)), "wb") as f:
                         f.write(self.data)
                     m.write(bytes([ACK]) + self.done(m))  # one write: a reply comes with the ACK
@@ -107,11 +107,11 @@ class BootLoader:
         elif name == "x" and (len(args) < 5 or args[4] in self.signed):
             image_id = args[4] if len(args) == 5 else None
             m.write(b"Ready for XMODEM transfer\r\n")
-            Receiver(m, lambda m: self.received(m, image_id), image_id)
+            Receiver(m, lambda m: self.received(m, image_id))
         elif name == "f" and args and args[0] in self.sent:
             self.reply(m, [])
         elif name == "c" and len(args) == 3 and args[0] == "SOFTDEVICE" and IMAGES:
-            data, size = IMAGES[-1][1], int(args[1], 0)
+            data, size = IMAGES[-1], int(args[1], 0)
             self.reply(m, [], len(data) - 128 < size <= len(data) and zlib.crc32(data[:size]) == int(args[2], 0))
         elif name == "b":
             m.restart()

@@ -184,9 +184,8 @@ namespace FlashTool
           {
             nbrofNaks = NBR_NAKS;
             retry = false;
-            // A file whose length is an exact multiple of the block size sends no EOT and returns
-            // false.
-            if (byteCnt < MAX_DATA_LEN)
+            // The block that reaches the end of the file, short or full, is followed by EOT.
+            if (byteCnt < MAX_DATA_LEN || remoteInputstream.Position == remoteInputstream.Length)
             {
               byte[] eot = new byte[1] { EOT };
               stream.Write(eot, 0, 1);
@@ -223,7 +222,7 @@ namespace FlashTool
           break;
         }
       }
-      while (byteCnt == MAX_DATA_LEN);
+      while (retry || (byteCnt == MAX_DATA_LEN && remoteInputstream.Position < remoteInputstream.Length));
 
       remoteInputstream.Close();
       return result;

@@ -72,7 +72,7 @@ public class FlashTests
     public void PlainUpdateSendsTheImageFromAtMode()
     {
         using var module = ModuleStandIn.Start(withTty: true);
-        var firmware = Image("firmware.bin", 20000);
+        var firmware = Image("firmware.bin", 20480); // whole blocks: EOT follows the last one
 
         var (code, output) = Run("--port=" + module.Tty, "--baud=115200", firmware);
 

@@ -63,9 +63,9 @@ namespace FlashTool
 
             foreach (string p in args)
             {
-                // Only an exact "key=value" becomes an option; a token with two or more '=' is
-                // kept as a positional argument.
-                var parts = p.Split('=');
+                // A token with '=' becomes an option, split at its first '=' so that a value such as
+                // "--at=AT+UWSCP=0" keeps its own; any other token is a positional argument.
+                var parts = p.Split('=', 2);
                 if (parts.Length == 2)
                 {
                     this.options[parts[0]] = parts[1];

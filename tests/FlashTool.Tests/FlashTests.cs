@@ -238,7 +238,7 @@ public class FlashTests
             Process.Start("gcc", $"-shared -fPIC -o {library} {Path.ChangeExtension(library, ".c")} -ldl").WaitForExit();
         var info = new ProcessStartInfo("dotnet") { RedirectStandardOutput = true, Environment = { ["LD_PRELOAD"] = library } };
         foreach (var arg in new[] { Path.Combine(AppContext.BaseDirectory, "FlashTool.dll"), "--port=" + module.Tty,
-                     "--dtrRestore=1", "--at=AT+GMR" })
+                     "--dtrRestore=1", "--at=AT+GMR;AT+UWSCP=0,\"lab\";AT+UWSCP?" })
             info.ArgumentList.Add(arg);
 
         using var flashTool = Process.Start(info);
@@ -247,5 +247,6 @@ public class FlashTests
 
         Assert.Equal(0, flashTool.ExitCode);
         Assert.Matches("\\+STARTUP[\\s\\S]*AT\\+GMR[\\s\\S]*3\\.1\\.0-042[\\s\\S]*OK", output);
+        Assert.Contains("+UWSCP:0,\"lab\"", output);
     }
 }

@@ -1,6 +1,4 @@
 using MQTTnet;
-using MQTTnet.Client;
-using MQTTnet.Server;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -13,7 +11,7 @@ namespace s_center2.u_Locate
     {
         public static async void CreateOrUpdateAnchor(IMqttClient mqttClient, string topic, Anchor anchor)
         {
-            string payload = $"{{\"area\":\"{anchor.area}\",\"anchor_id\":\"{anchor.anchor_id}\",\"azimuth_norm\":{anchor.azimuth_norm},\"elevation_norm\":{anchor.elevation_norm},\"x\":{anchor.x},\"y\":{anchor.y},\"z\":{anchor.z}}}";
+            string payload = $"{{\"area\":\"{anchor.area_id}\",\"anchor_id\":\"{anchor.anchor_id}\",\"azimuth_norm\":{anchor.azimuth_norm},\"elevation_norm\":{anchor.elevation_norm},\"x\":{anchor.x},\"y\":{anchor.y},\"z\":{anchor.z}}}";
 
             try
             {
@@ -67,7 +65,7 @@ namespace s_center2.u_Locate
                     string payload = "\r\n                    {}";
                     mqttClient.ApplicationMessageReceivedAsync += e =>
                     {
-                        var resultDisc = JsonConvert.DeserializeObject<Dictionary<string, Anchor>>(Encoding.UTF8.GetString(e.ApplicationMessage.PayloadSegment));
+                        var resultDisc = JsonConvert.DeserializeObject<Dictionary<string, Anchor>>(Encoding.UTF8.GetString(e.ApplicationMessage.Payload));
 
                         anchorsResult = new List<Anchor>(resultDisc.Values);
 

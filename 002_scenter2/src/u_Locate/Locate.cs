@@ -9,7 +9,6 @@
  * change no state.
  */
 using MQTTnet;
-using MQTTnet.Client;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -55,6 +54,7 @@ namespace s_center2.u_Locate
         /// </summary>
         readonly IMqttClient mqttClient;
         private MqttClient mqtt;
+        private bool receiving;
         public override string ToString()
         {
             // Hostname wins when it is non-empty, otherwise Ip is used. Example: Hostname
@@ -211,7 +211,7 @@ namespace s_center2.u_Locate
         /// The client parameter is replaced by whatever ConnectClientAsync returns, and a null
         /// result counts as failure. Clean session means the broker keeps no subscriptions from
         /// earlier sessions, so all six topics are subscribed again after each successful connect.
-        /// The receive handler is attached on every successful call.
+        /// The receive handler is attached on the first successful call only.
         /// </summary>
         public async Task<bool> MqttConnect(IMqttClient client)
         {
@@ -225,6 +225,7 @@ namespace s_center2.u_Locate
                                                             .WithCleanSession(true)
                                                             .WithTimeout(TimeSpan.FromMinutes(10))
                                                             .WithKeepAlivePeriod(TimeSpan.FromMinutes(60))
+                                                            .WithProtocolVersion(MQTTnet.Formatter.MqttProtocolVersion.V311)
                                                             .Build();
                 client = await mqtt.ConnectClientAsync(client, options);
                 if (client != null)
@@ -240,9 +241,9 @@ namespace s_center2.u_Locate
                     // ignoring any other topic. Every step is synchronous, so it returns an
                     // already-completed task. Subscribers therefore run inside the client's
                     // receive callback.
-                    client.ApplicationMessageReceivedAsync += e =>
+                    if (!receiving) client.ApplicationMessageReceivedAsync += e =>
                     {
-                        var recieved = Encoding.UTF8.GetString(e.ApplicationMessage.PayloadSegment);
+                        var recieved = Encoding.UTF8.GetString(e.ApplicationMessage.Payload);
 
                         switch (e.ApplicationMessage.Topic)
                         {
@@ -277,6 +278,7 @@ namespace s_center2.u_Locate
 
                         return Task.CompletedTask;
                     };
+                    receiving = true;
                 }
                 // Returns true only for a non-null client that reports itself connected. An
                 // exception while connecting or subscribing lands in the catch below and also

@@ -14,6 +14,7 @@ using Microsoft.AspNetCore.Hosting.Server;
 using Microsoft.AspNetCore.Hosting.Server.Features;
 using Microsoft.AspNetCore.Http;
 using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Hosting;
 using Microsoft.Extensions.Logging;
 using MQTTnet;
 using MQTTnet.Server;
@@ -107,6 +108,8 @@ namespace LocateEngineStandIn
 
             var builder = WebApplication.CreateSlimBuilder();
             builder.Logging.ClearProviders();
+            // Leaves the process's signals (Ctrl+C, SIGTERM) to the process that hosts the engine.
+            builder.Services.AddSingleton<IHostLifetime, NoLifetime>();
             builder.WebHost.UseUrls($"http://{ip}:{port}");
             engine.web = builder.Build();
             engine.MapRoutes(engine.web);
@@ -122,6 +125,12 @@ namespace LocateEngineStandIn
                 await web.DisposeAsync();
             await broker.StopAsync();
             broker.Dispose();
+        }
+
+        sealed class NoLifetime : IHostLifetime
+        {
+            public Task WaitForStartAsync(CancellationToken token) => Task.CompletedTask;
+            public Task StopAsync(CancellationToken token) => Task.CompletedTask;
         }
 
         static IResult Msg(int status, string msg) => Results.Json(new { msg }, statusCode: status);

@@ -8,7 +8,7 @@ namespace s_center2.u_connectXpress
 {
     /// <summary>
     /// Represents a socket in a module.
-    /// Created from a handle received from <see cref="AtSocketManager"/>.
+    /// Created from a handle received from <see cref="SocketManager"/>.
     /// </summary>
     public class AtSocket : INotifyPropertyChanged
     {

@@ -42,7 +42,7 @@ namespace Core.Tests
         /// <summary>The next event raised, within 10 s; it must be the one named.</summary>
         T Next<T>(string name)
         {
-            Assert.True(events.TryTake(out var e, 10000), $"no {name} within 10 s");
+            Assert.True(events.TryTake(out var e, 10000), $"no {name} within 10 s; broker: {string.Join(", ", engine?.Log ?? new())}");
             Assert.Equal(name, e.Item1);
             return (T)e.Item2;
         }
@@ -102,13 +102,14 @@ namespace Core.Tests
             Assert.True(await first);
             Assert.True(await second);
             locate.Close();
+            // The stand-in broker has let go of the client id before it comes back.
+            Eventually(() => engine.Log.Contains("disconnect Clean"));
             Assert.True(await locate.Open());
             Assert.Equal(Locate.States.Open, locate.State());
             while (events.TryTake(out _)) { }
 
-            await locate.PostArea(new Area { name = "Hall" }, "/areas");
-            var id = Next<Area>("AreasCreate").area_id;
-            await locate.DeleteArea("/areas/", id);
+            var id = await NewArea("Hall");
+            Assert.Equal((true, "OK", "success"), await locate.DeleteArea("/areas/", id));
             Assert.Equal(id, Next<string>("AreaDelete"));
         }
 

@@ -54,7 +54,7 @@ namespace s_center2.u_Locate
         /// </summary>
         readonly IMqttClient mqttClient;
         private MqttClient mqtt;
-        private bool receiving;
+        private int receiving;
         public override string ToString()
         {
             // Hostname wins when it is non-empty, otherwise Ip is used. Example: Hostname
@@ -241,7 +241,7 @@ namespace s_center2.u_Locate
                     // ignoring any other topic. Every step is synchronous, so it returns an
                     // already-completed task. Subscribers therefore run inside the client's
                     // receive callback.
-                    if (!receiving) client.ApplicationMessageReceivedAsync += e =>
+                    if (System.Threading.Interlocked.Exchange(ref receiving, 1) == 0) client.ApplicationMessageReceivedAsync += e =>
                     {
                         var recieved = Encoding.UTF8.GetString(e.ApplicationMessage.Payload);
 
@@ -278,7 +278,6 @@ namespace s_center2.u_Locate
 
                         return Task.CompletedTask;
                     };
-                    receiving = true;
                 }
                 // Returns true only for a non-null client that reports itself connected. An
                 // exception while connecting or subscribing lands in the catch below and also

@@ -1,6 +1,3 @@
-using s_center2.ui.control;
-
-
 namespace s_center2.ui
 {
     /// <summary>

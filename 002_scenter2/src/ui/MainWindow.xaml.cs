@@ -256,13 +256,13 @@ namespace s_center2.ui
             // Add widgets
             foreach (var p in currentWorkSpace.Products)
             {
-                // A layout entry is used for a product when the entry's ProductId contains the
+                // A layout entry is used for a product when the entry's ProductId equals the
                 // product's Id. Entries without a ProductId are skipped.
                 foreach (var l in currentWorkSpace.Layout)
                 {
                     if (l.ProductId == null)
                         continue;
-                    if (!l.ProductId.Contains(p.Id))
+                    if (l.ProductId != p.Id)
                         continue;
                     // A null result means the factory does not know the saved type, and that entry
                     // is dropped.
@@ -321,7 +321,7 @@ namespace s_center2.ui
                     devicePanel.Configure += (_, d) => {
                         // Configuration is allowed only while the device is closed; otherwise the
                         // click is ignored.
-                        if (d.State() != AbstractDevice.DeviceState.Closed)
+                        if (d.State() != Device.States.Closed)
                             return;
                         DeviceConfigurationPage.Device = d;
                         DeviceConfigurationPage.UpdateComPortList(GetPorts());
@@ -383,7 +383,7 @@ namespace s_center2.ui
                 };
                 menu.Items.Add(item);
             }
-            menu.ShowAt(senderAsDependencyObject, new FlyoutShowOptions { Placement = Microsoft.UI.Xaml.Controls.Primitives.FlyoutPlacementMode.RightEdgeAlignedTop });
+            menu.ShowAt(senderAsDependencyObject, new Microsoft.UI.Xaml.Controls.Primitives.FlyoutShowOptions { Placement = Microsoft.UI.Xaml.Controls.Primitives.FlyoutPlacementMode.RightEdgeAlignedTop });
         }
 
         /// <summary>
@@ -658,7 +658,7 @@ namespace s_center2.ui
             if (device is not SerialPortDevice serialPortDevice)
                 return;
             // Only a closed serial-port device in an open workspace can be moved to another port.
-            if (device.State() != AbstractDevice.DeviceState.Closed || currentWorkSpace == null)
+            if (device.State() != Device.States.Closed || currentWorkSpace == null)
                 return;
             serialPortDevice.ReassignPortName(newPort);
 

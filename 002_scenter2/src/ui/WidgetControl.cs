@@ -14,7 +14,7 @@ namespace s_center2.ui
     public class WidgetControl : ContentControl
     {
         public static readonly DependencyProperty TitleProperty = DependencyProperty.Register("Title", typeof(string), typeof(WidgetControl), new PropertyMetadata(string.Empty));
-        public static readonly DependencyProperty ResizeMarginProperty = DependencyProperty.Register("ResizeMargin", typeof(double), typeof(WidgetControl), new PropertyMetadata(0));
+        public static readonly DependencyProperty ResizeMarginProperty = DependencyProperty.Register("ResizeMargin", typeof(double), typeof(WidgetControl), new PropertyMetadata(0.0));
 
         public WidgetControl()
         {

@@ -128,7 +128,7 @@ namespace s_center2.u_connectXpress
         {
             // Secure boot is judged from the entry labelled ConnectivitySoftware only; if there is
             // no such entry, the result is false.
-            var file = configuration.Files.Find(f => f.Label.Equals("ConnectivitySoftware"));
+            var file = configuration.Files.Find(f => f.Label == "ConnectivitySoftware");
             return file?.IsSecureBoot() ?? false;
         }
 

@@ -28,6 +28,8 @@ namespace s_center2.ui
             // The initial fetch is deferred to OnLoad, by which time the host is expected to have
             // assigned Product.
             InitializeComponent();
+            Areas = new ObservableCollection<Area>();
+            Anchors = new ObservableCollection<Anchor>();
             this.Loaded += OnLoad;
         }
 
@@ -66,7 +68,7 @@ namespace s_center2.ui
         public static readonly Microsoft.UI.Xaml.DependencyProperty AreasProperty =
             Microsoft.UI.Xaml.DependencyProperty.Register("Areas",
                 typeof(ObservableCollection<Area>), typeof(GetAreasControl),
-                new Microsoft.UI.Xaml.PropertyMetadata(new ObservableCollection<Area>()));
+                new Microsoft.UI.Xaml.PropertyMetadata(null));
 
         public ObservableCollection<Anchor> Anchors
         {
@@ -81,7 +83,7 @@ namespace s_center2.ui
         public static readonly Microsoft.UI.Xaml.DependencyProperty AnchorsProperty =
             Microsoft.UI.Xaml.DependencyProperty.Register("Anchors",
                 typeof(ObservableCollection<Anchor>), typeof(GetAreasControl),
-                new Microsoft.UI.Xaml.PropertyMetadata(new ObservableCollection<Anchor>()));
+                new Microsoft.UI.Xaml.PropertyMetadata(null));
 
         public Windows.Foundation.Size DefaultSize => new(550, 500);
 
@@ -166,10 +168,9 @@ namespace s_center2.ui
                     }
 
                     newArea.anchors = newArea.anchors ?? new List<string>();
-                    // If no listed area holds the id, oldArea is null and the next line throws.
-                    // The catch then drops the whole move, so newArea gains nothing.
-                    Area oldArea = this.Areas.FirstOrDefault(x => x.anchors.Contains(recieved.anchor_id));
-                    oldArea.anchors.Remove(recieved.anchor_id);
+                    // If no listed area holds the id, oldArea is null and only newArea changes.
+                    Area oldArea = this.Areas.FirstOrDefault(x => x.anchors != null && x.anchors.Contains(recieved.anchor_id));
+                    oldArea?.anchors.Remove(recieved.anchor_id);
                     newArea.anchors.Add(recieved.anchor_id);
                     UpdateExpanderHeaderText(oldArea, true);
                     UpdateExpanderHeaderText(newArea, true);
@@ -182,8 +183,8 @@ namespace s_center2.ui
         }
 
         /// <summary>
-        /// A create message whose name matches a listed area is taken as the server's echo of a
-        /// draft saved here. The first item with that name takes the server id and leaves draft and
+        /// A create message whose name matches a listed draft (no id yet) is taken as the server's
+        /// echo of a draft saved here. The first such draft takes the server id and leaves draft and
         /// edit state. Otherwise the area is appended only if its id isn't listed yet, so repeated
         /// create messages add nothing.
         /// </summary>
@@ -191,7 +192,7 @@ namespace s_center2.ui
         {
             this.DispatcherQueue.TryEnqueue(() =>
             {
-                var existingEmptyAreaWithSameName = this.Areas.Where(x => x.name == recieved.name);
+                var existingEmptyAreaWithSameName = this.Areas.Where(x => x.area_id == null && x.name == recieved.name);
                 if (existingEmptyAreaWithSameName.Any())
                 {
                     Area existingEmptyArea = existingEmptyAreaWithSameName.FirstOrDefault();

@@ -87,8 +87,7 @@ namespace s_center2.ui
                 OpenDescriptionWidget();
                 locate.IsNewProduct = false;
             }
-            Timer timer = new();
-            MqttWatcher = MqttConnectionStatusWatcher(timer);
+            MqttWatcher ??= MqttConnectionStatusWatcher(new Timer());
         }
 
         private void ButtonConnect_OnClick(object sender, RoutedEventArgs e)
@@ -176,7 +175,7 @@ namespace s_center2.ui
         public void Dispose()
         {
             locate.StateChange -= StateChangeHandler;
-            MqttWatcher.Stop();
+            MqttWatcher?.Stop();
         }
     }
 }

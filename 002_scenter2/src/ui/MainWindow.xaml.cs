@@ -137,7 +137,7 @@ namespace s_center2.ui
             TabbedPanel.Setup(this, cache);
 
             AppWindow.Title = "s-center 2";
-            AppWindow.SetIcon(@"Assets/ShortRange.ico");
+            AppWindow.SetIcon(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Assets", "ShortRange.ico"));
             var v = Package.Current.Id.Version;
             TextBlockVersion.Text = $"s-center 2 v{v.Major}.{v.Minor}.{v.Build}";
         }

@@ -49,7 +49,7 @@ namespace s_center2.ui
         /// <summary>
         /// Assumes news is not null; assigning null to NewsObject throws here.
         /// </summary>
-        private void Update()
+        private async void Update()
         {
             TextBlockHeader.Text = news.Header;
             TextBlockBody.Text = news.Content;
@@ -79,12 +79,12 @@ namespace s_center2.ui
                 using (var writer = new DataWriter(stream))
                 {
                     writer.WriteBytes(news.Image);
-                    writer.StoreAsync().GetResults();
-                    writer.FlushAsync().GetResults();
+                    await writer.StoreAsync();
+                    await writer.FlushAsync();
                     writer.DetachStream();
                     stream.Seek(0);
                     var bitmapImage = new BitmapImage();
-                    bitmapImage.SetSource(stream);
+                    await bitmapImage.SetSourceAsync(stream);
                     ImageNews.Visibility = Visibility.Visible;
                     ImageNews.Source = bitmapImage;
                 }

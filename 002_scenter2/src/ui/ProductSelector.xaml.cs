@@ -62,6 +62,7 @@ public sealed partial class ProductSelector : UserControl, INotifyPropertyChange
 
         if (products == null)
         {
+            SelectProduct(null);
             return;
         }
 
@@ -158,14 +159,13 @@ public sealed partial class ProductSelector : UserControl, INotifyPropertyChange
 
     private void Locate_OnStateChange(Locate locate, Locate.States state)
     {
-        // Locate state changes are marshalled to the UI thread before touching the panel; Device
-        // changes run CheckSelected directly on the raising thread.
+        // State changes are marshalled to the UI thread before touching the panel.
         DispatcherQueue.TryEnqueue(() => { CheckSelected(locate, locate.State() == Locate.States.Open); });
     }
 
     private void Device_OnStateChange(Device device, Device.States state)
     {
-        CheckSelected(device, device.State() == Device.States.Open);
+        DispatcherQueue.TryEnqueue(() => { CheckSelected(device, device.State() == Device.States.Open); });
     }
 
     /// <summary>

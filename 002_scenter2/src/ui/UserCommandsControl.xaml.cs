@@ -252,7 +252,7 @@ public sealed partial class UserCommandsControl : UserControl, IWidgetContent
 		AtManualCommandDefinition definition = readonlyManual.CopyDefinition(groupName, command);
 
 		var commandCopy = new AtManualCommand { Desc = command.Desc, Name = command.Name };
-		commandCopy.Parameters.AddRange(command.Parameters);
+		commandCopy.Parameters.AddRange(command.Parameters.ConvertAll(p => new AtManualParameterValue { Name = p.Name, Value = p.Value }));
 		editableManual.AddCommandEntry(targetGroup, commandCopy, definition);
 		EditableChanged();
 

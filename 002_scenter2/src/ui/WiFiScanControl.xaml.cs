@@ -169,19 +169,8 @@ public sealed partial class WiFiScanControl : UserControl, IWidgetContent
 
     private WiFiScanResult GetClickedItem(object sender)
     {
-        List<DependencyObject> items = [..ListView.Find<ItemsStackPanel>().VisualChildren()];
-
-        // The i-th visual child in the items panel is taken to hold the button for Items[i]. The
-        // method returns null when no button matches the sender.
-        for (int i = 0; i < ListView.Items.Count; i++)
-        {
-            if (items[i].Find<Button>().Equals(sender as Button))
-            {
-                return ListView.Items[i] as WiFiScanResult;
-            }
-        }
-
-        return null;
+        // The button in an item's template has that item as its DataContext.
+        return (sender as FrameworkElement)?.DataContext as WiFiScanResult;
     }
 
     private void ButtonScan_OnClick(object sender, RoutedEventArgs e)

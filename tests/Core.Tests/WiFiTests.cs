@@ -1,5 +1,6 @@
 using s_center2.u_connectXpress;
 using Xunit;
+using static OnStandIn;
 
 /// <summary>
 /// The Wi-Fi managers as the Wi-Fi widgets reach them, on a socket device connected to the stand-in
@@ -7,21 +8,6 @@ using Xunit;
 /// </summary>
 public class WiFiTests
 {
-    static async Task<SocketDevice> Open(ModuleStandIn module)
-    {
-        var device = new SocketDevice("127.0.0.1", module.Port, SocketDevice.SocketType.Tcp);
-        Assert.True(await device.Open());
-        return device;
-    }
-
-    static void WaitUntil(Func<bool> condition)
-    {
-        var deadline = DateTime.UtcNow.AddSeconds(10);
-        while (!condition() && DateTime.UtcNow < deadline)
-            Thread.Sleep(20);
-        Assert.True(condition());
-    }
-
     static void Join(WiFiStationManager station, string ssid, string passphrase)
     {
         // The order WiFiCredentialControl sends them in.
@@ -32,15 +18,15 @@ public class WiFiTests
     }
 
     [Fact]
-    public async Task ScanFillsTheResultsBeforeScanningEnds()
+    public void ScanFillsTheResultsBeforeScanningEnds()
     {
         using var module = ModuleStandIn.Start();
-        var manager = (await Open(module)).GetManager<WiFiConnectionManager>(null);
+        var manager = Open(module).GetManager<WiFiConnectionManager>(null);
         var changes = new List<string>();
         manager.PropertyChanged += (_, e) => { lock (changes) changes.Add(e.PropertyName); };
 
         manager.Scan();
-        WaitUntil(() => !manager.IsScanning && manager.ScanResults.Count > 0);
+        Until(() => !manager.IsScanning && manager.ScanResults.Count > 0, "the scan results");
 
         // The scan widget redraws when scanning ends, so the list must already be new by then.
         lock (changes) Assert.Equal(new[] { "IsScanning", "ScanResults", "IsScanning" }, changes);
@@ -54,15 +40,15 @@ public class WiFiTests
     }
 
     [Fact]
-    public async Task ConnectingWithWpaAndDhcpFillsTheStation()
+    public void ConnectingWithWpaAndDhcpFillsTheStation()
     {
         using var module = ModuleStandIn.Start();
-        var station = (await Open(module)).GetManager<WiFiConnectionManager>(null).Stations[0];
+        var station = Open(module).GetManager<WiFiConnectionManager>(null).Stations[0];
         var changed = new HashSet<string>();
         station.PropertyChanged += (_, e) => { lock (changed) changed.Add(e.PropertyName); };
 
         Join(station, "Office", "office-pass");
-        WaitUntil(() => station.Ip4Address == "192.168.1.23" && station.Rssi == -48);
+        Until(() => station.Ip4Address == "192.168.1.23" && station.Rssi == -48, "the network up");
 
         Assert.Equal(("Office", "0012F1A2B3C4", 6), (station.Ssid, station.Bssid, station.Channel));
         Assert.Equal(WiFiStationManager.SecurityModes.Wpa, station.SecurityMode);
@@ -75,23 +61,23 @@ public class WiFiTests
     }
 
     [Fact]
-    public async Task StationWidgetRefreshReadsAConnectedModule()
+    public void StationWidgetRefreshReadsAConnectedModule()
     {
         // The station widget of a newly opened device asks for everything it shows.
         using var module = ModuleStandIn.Start();
-        var first = await Open(module);
+        var first = Open(module);
         var joined = first.GetManager<WiFiConnectionManager>(null).Stations[0];
         Join(joined, "Office", "office-pass");
-        WaitUntil(() => joined.Ip4Address == "192.168.1.23");
+        Until(() => joined.Ip4Address == "192.168.1.23", "the network up");
         first.Close();
 
-        var station = (await Open(module)).GetManager<WiFiConnectionManager>(null).Stations[0];
+        var station = Open(module).GetManager<WiFiConnectionManager>(null).Stations[0];
         station.GetSsid();
         station.AddressCurrent();
         station.SecurityCurrent();
         station.NetworkStatus();
         station.UpdateRssi();
-        WaitUntil(() => station.Rssi == -48);
+        Until(() => station.Rssi == -48, "the RSSI read");
 
         Assert.Equal(("Office", "192.168.1.23"), (station.Ssid, station.Ip4Address));
         Assert.Equal(WiFiStationManager.SecurityModes.Wpa, station.SecurityMode);
@@ -99,24 +85,24 @@ public class WiFiTests
     }
 
     [Fact]
-    public async Task AnUnknownNetworkAndADisconnectLeaveTheStationDown()
+    public void AnUnknownNetworkAndADisconnectLeaveTheStationDown()
     {
         using var module = ModuleStandIn.Start();
-        var device = await Open(module);
+        var device = Open(module);
         var station = device.GetManager<WiFiConnectionManager>(null).Stations[0];
         var linkDown = new SemaphoreSlim(0);
         // Subscribed after the manager, so the manager has handled each event when this runs.
         device.UnsolicitedResponse += (_, r) => { if (r.Name == "+UEWLD") linkDown.Release(); };
 
         Join(station, "Nowhere", "office-pass");
-        Assert.True(linkDown.Wait(10000));
+        Assert.True(linkDown.Wait(Wait));
         Assert.Equal(("Nowhere", "", 0, ""), (station.Ssid, station.Bssid, station.Channel, station.Ip4Address));
 
         Join(station, "Office", "office-pass");
-        WaitUntil(() => station.Ip4Address == "192.168.1.23" && station.Rssi == -48);
+        Until(() => station.Ip4Address == "192.168.1.23" && station.Rssi == -48, "the network up");
         station.Disconnect();
-        Assert.True(linkDown.Wait(10000));
-        WaitUntil(() => station.Ip4Address == "" && station.Ip6Address == "");
+        Assert.True(linkDown.Wait(Wait));
+        Until(() => station.Ip4Address == "" && station.Ip6Address == "", "the addresses gone");
 
         // The settings stay; the link and the addresses are gone.
         Assert.Equal(("Office", "", 0, 0), (station.Ssid, station.Bssid, station.Channel, station.Rssi));

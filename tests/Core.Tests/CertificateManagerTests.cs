@@ -6,8 +6,6 @@ using static s_center2.u_connectXpress.CertificateManager;
 
 public class CertificateManagerTests
 {
-    internal static readonly TimeSpan Wait = TimeSpan.FromSeconds(10);
-
     /// <summary>
     /// The manager of a device opened on the stand-in as the app's connect button does, and the
     /// device's answers, collected after the manager has handled them.
@@ -15,8 +13,7 @@ public class CertificateManagerTests
     internal static T Open<T>(ModuleStandIn module, out BlockingCollection<(AtCommand command, AtResponse response)> answers)
         where T : DeviceManager, new()
     {
-        var device = new SocketDevice("127.0.0.1", module.Port, SocketDevice.SocketType.Tcp);
-        Assert.True(device.Open().WaitAsync(Wait).Result);
+        var device = OnStandIn.Open(module);
         var manager = device.GetManager<T>(null);
         var collected = answers = new();
         device.CommandResponse += (d, c, r) => collected.Add((c, r));
@@ -25,7 +22,7 @@ public class CertificateManagerTests
 
     internal static AtResponse Answer(BlockingCollection<(AtCommand command, AtResponse response)> answers, string name)
     {
-        Assert.True(answers.TryTake(out var answer, Wait), "no answer to " + name);
+        Assert.True(answers.TryTake(out var answer, OnStandIn.Wait), "no answer to " + name);
         Assert.True(answer.command.Matches(name), answer.command + " answered instead of " + name);
         return answer.response;
     }

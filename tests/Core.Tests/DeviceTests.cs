@@ -3,11 +3,10 @@ using System.IO.Ports;
 using s_center2;
 using s_center2.u_connectXpress;
 using Xunit;
+using static OnStandIn;
 
 public class DeviceTests
 {
-    static readonly TimeSpan Wait = TimeSpan.FromSeconds(10);
-
     static T Take<T>(BlockingCollection<T> from)
     {
         Assert.True(from.TryTake(out var item, Wait), "nothing arrived in time");

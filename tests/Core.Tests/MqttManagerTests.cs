@@ -2,11 +2,10 @@ using s_center2;
 using s_center2.u_connectXpress;
 using Xunit;
 using static CertificateManagerTests;
+using static OnStandIn;
 
 public class MqttManagerTests
 {
-    static void Until(Func<bool> condition) => Assert.True(SpinWait.SpinUntil(condition, Wait), "not in time");
-
     [Fact]
     public void TheModuleConnectsOverTlsSubscribesPublishesAndReceives()
     {
@@ -19,18 +18,18 @@ public class MqttManagerTests
         mqtt.SetParameters("127.0.0.1", 1883, "client-1", "user", "secret");
         mqtt.SetTls(true, "ca.pem", "", "");
         mqtt.Connect();
-        Until(() => mqtt.Connected);
+        Until(() => mqtt.Connected, "+UEMQC");
         Assert.Equal(("127.0.0.1:1883", "client-1", "user", true, "ca.pem"),
             (mqtt.HostPort, mqtt.ClientId, mqtt.Username, mqtt.IsTls, mqtt.CaCertificateName));
 
         var topic = mqtt.GetTopic("sensors/room 1");
         topic.IsSubscribed = true;
-        Until(() => topic.IsSubscribed);
+        Until(() => topic.IsSubscribed, "the subscription");
         // As MqttTopicControl's publish button does.
         topic.Publish(Utf8.GetBytes("21,5 °C"), topic.QualityOfService);
         var binary = new byte[] { 0, 1, 2, 0x0D, 0x0A, 0x22, 0x2C, 0xFF };
         mqtt.Publish(topic.Topic, binary, QualityOfService.ExactlyOnce, false);
-        Until(() => topic.ReceivedMessages.Count == 2);
+        Until(() => topic.ReceivedMessages.Count == 2, "both messages back");
         Assert.Equal(binary, topic.ReceivedMessages[0].Data);
         Assert.Equal("21,5 °C", Utf8.GetString(topic.ReceivedMessages[1].Data));
         Assert.Equal(binary, topic.PublishedMessages[0].Data);
@@ -38,7 +37,7 @@ public class MqttManagerTests
         Assert.Equal(topic.ReceivedMessages[0].Timestamp, topic.LastReceived);
 
         mqtt.Disconnect();
-        Until(() => !mqtt.Connected);
+        Until(() => !mqtt.Connected, "+UEMQDC");
         Assert.False(topic.IsSubscribed);
         Assert.Equal(new[] { topic }, mqtt.Topics);
     }
@@ -98,17 +97,17 @@ public class MqttManagerTests
         // A subscription and a text message typed in the terminal are taken in as well.
         mqtt.Device.Command(AtCommand.From("AT+UMQS=0,0,\"t\",1"));
         mqtt.Device.Command(AtCommand.From("AT+UMQPS=0,1,0,\"t\",\"hello, you\""));
-        Until(() => topic.ReceivedMessages.Count == 1);
+        Until(() => topic.ReceivedMessages.Count == 1, "the message back");
         Assert.True(topic.IsSubscribed);
         Assert.Equal("hello, you", Assert.Single(topic.PublishedMessages).Summary);
         Assert.Equal("hello, you", topic.ReceivedMessages[0].Summary);
         topic.IsSubscribed = false;
-        Until(() => !topic.IsSubscribed);
+        Until(() => !topic.IsSubscribed, "the unsubscription");
         topic.IsSubscribed = true;
-        Until(() => topic.IsSubscribed);
+        Until(() => topic.IsSubscribed, "the subscription");
 
         mqtt.Device.Command(AtCommand.From("AT+CPWROFF"));
-        Until(() => !mqtt.Connected);
+        Until(() => !mqtt.Connected, "the greeting");
         Assert.False(topic.IsSubscribed);
     }
 }

@@ -5,6 +5,7 @@ using LocateEngineStandIn;
 using Newtonsoft.Json;
 using s_center2.u_Locate;
 using Xunit;
+using static OnStandIn;
 
 namespace Core.Tests
 {
@@ -47,12 +48,6 @@ namespace Core.Tests
             return (T)e.Item2;
         }
 
-        static void Eventually(Func<bool> condition)
-        {
-            for (var end = DateTime.UtcNow.AddSeconds(10); !condition(); Thread.Sleep(20))
-                Assert.True(DateTime.UtcNow < end, "condition not met within 10 s");
-        }
-
         async Task Open()
         {
             Watch(locate);
@@ -80,7 +75,7 @@ namespace Core.Tests
             Assert.Equal(Locate.States.Opening, Next<Locate.States>("State"));
             Assert.Equal(Locate.States.Open, Next<Locate.States>("State"));
             Assert.Equal(Locate.States.Open, loaded.State());
-            Eventually(() => engine.Log.Count >= 7);
+            Until(() => engine.Log.Count >= 7, "the connect and six subscriptions");
             Assert.Equal($"connect {loaded.Id} V311", engine.Log[0]);
             Assert.Equal(new[] { "anchor/created", "anchor/updated", "anchor/deleted", "area/created", "area/updated", "area/deleted" }
                 .Select(t => "subscribe provision/" + t), engine.Log.Skip(1));
@@ -88,7 +83,7 @@ namespace Core.Tests
             loaded.Close();
             Assert.Equal(Locate.States.Closed, Next<Locate.States>("State"));
             Assert.Equal(Locate.States.Closed, loaded.State());
-            Eventually(() => engine.Log.Count >= 14);
+            Until(() => engine.Log.Count >= 14, "six unsubscriptions and the disconnect");
             Assert.Equal(6, engine.Log.Count(l => l.StartsWith("unsubscribe provision/")));
             Assert.Equal("disconnect Clean", engine.Log[13]);
         }
@@ -103,7 +98,7 @@ namespace Core.Tests
             Assert.True(await second);
             locate.Close();
             // The stand-in broker has let go of the client id before it comes back.
-            Eventually(() => engine.Log.Contains("disconnect Clean"));
+            Until(() => engine.Log.Contains("disconnect Clean"), "the broker's disconnect");
             Assert.True(await locate.Open());
             Assert.Equal(Locate.States.Open, locate.State());
             while (events.TryTake(out _)) { }

@@ -117,8 +117,6 @@ class Module:
     def urc(self, text):
         self.write(b"\r\n" + text.encode() + b"\r\n")
 
-    send_line = urc
-
     # --- state
     def area(self, name, factory):
         if name not in self.areas:
@@ -166,5 +164,5 @@ class Module:
             self.urc("ERROR")
             return
         for text in lines or []:
-            self.send_line(text)
-        self.send_line("OK")
+            self.urc(text)
+        self.urc("OK")

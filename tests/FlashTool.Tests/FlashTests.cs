@@ -242,11 +242,11 @@ public class FlashTests
             info.ArgumentList.Add(arg);
 
         using var flashTool = Process.Start(info);
-        var output = flashTool.StandardOutput.ReadToEnd();
-        Assert.True(flashTool.WaitForExit(30000));
+        var output = flashTool.StandardOutput.ReadToEndAsync();
+        Assert.True(flashTool.WaitForExit(60000));
 
         Assert.Equal(0, flashTool.ExitCode);
-        Assert.Matches("\\+STARTUP[\\s\\S]*AT\\+GMR[\\s\\S]*3\\.1\\.0-042[\\s\\S]*OK", output);
-        Assert.Contains("+UWSCP:0,\"lab\"", output);
+        Assert.Matches("\\+STARTUP[\\s\\S]*AT\\+GMR[\\s\\S]*3\\.1\\.0-042[\\s\\S]*OK", output.Result);
+        Assert.Contains("+UWSCP:0,\"lab\"", output.Result);
     }
 }

@@ -11,7 +11,7 @@ import zlib
 
 from core import command, AtError
 
-SOH, STX, EOT, ACK, NAK, CAN = 0x01, 0x02, 0x04, 0x06, 0x15, 0x18
+SOH, STX, EOT, ACK, NAK = 0x01, 0x02, 0x04, 0x06, 0x15
 IMAGES = []                      # each image received, kept across restarts
 DTR = {"level": False, "pulses": 0, "changes": 0}
 
@@ -45,9 +45,6 @@ class Receiver:
                     with open(os.path.join(m.options.images, "image%d.bin" % len(IMAGES)), "wb") as f:
                         f.write(self.data)
                     m.write(bytes([ACK]) + self.done(m))  # one write: a reply comes with the ACK
-                    return
-                if b == CAN:
-                    m.restart()
                     return
                 if b not in (SOH, STX):
                     continue

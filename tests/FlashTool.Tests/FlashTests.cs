@@ -185,7 +185,7 @@ public class FlashTests
     [InlineData("NINA-W132-01B-00", "0.9.0-001", "Can not mix pre-release and release firmware for Espressif modules.")]
     public void NinaW1RefusesAnIncompatibleImage(string hardware, string version, string message)
     {
-        using var module = ModuleStandIn.Start(withTty: true, null, "--hardware", hardware, "--firmware", "3.1.0-042");
+        using var module = ModuleStandIn.Start(withTty: true, "--hardware", hardware, "--firmware", "3.1.0-042");
         var container = Container(Entry("ConnectivitySoftware", "0x0", 3000, version));
 
         var (code, output) = Run("--port=" + module.Tty, "--baud=115200", "--deviceName=NINA-W1", "--secureBootEnabled=TRUE",

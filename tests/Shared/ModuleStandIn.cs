@@ -31,9 +31,9 @@ public sealed class ModuleStandIn : IDisposable
         }
     }
 
-    public static ModuleStandIn Start(bool withTty = false, string images = null, params string[] options)
+    public static ModuleStandIn Start(bool withTty = false, params string[] options)
     {
-        images ??= Directory.CreateTempSubdirectory("images").FullName;
+        var images = Directory.CreateTempSubdirectory("images").FullName;
         var tty = withTty ? Path.Combine(Path.GetTempPath(), "module-tty-" + Guid.NewGuid().ToString("N")) : null;
         var info = new ProcessStartInfo("python3") { RedirectStandardOutput = true, UseShellExecute = false };
         info.ArgumentList.Add("-u");

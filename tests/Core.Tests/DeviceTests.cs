@@ -32,15 +32,6 @@ public class DeviceTests
             Assert.True(device.Open().WaitAsync(Wait).Result);
         }
 
-        public AtResponse Send(string text)
-        {
-            var command = AtCommand.From(text);
-            Device.Command(command);
-            var (sent, response) = Take(Responses);
-            Assert.Same(command, sent);
-            return response;
-        }
-
         public void Dispose() => Device.Close();
     }
 
@@ -54,7 +45,7 @@ public class DeviceTests
         using var opened = Open(module);
         opened.Device.Close();
         Assert.True(await opened.Device.Open().WaitAsync(Wait));
-        Assert.Equal(AtStatus.Ok, opened.Send("AT").Status);
+        Assert.Equal(AtStatus.Ok, Send(opened.Device, "AT").Status);
         module.Dispose();
 
         var states = Enumerable.Range(0, 6).Select(_ => Take(opened.States));
@@ -116,14 +107,14 @@ public class DeviceTests
         using var module = ModuleStandIn.Start();
         using var opened = Open(module);
 
-        var ok = opened.Send("AT+XURC=\"+UUTEST:1,2\"");
+        var ok = Send(opened.Device, "AT+XURC=\"+UUTEST:1,2\"");
         Assert.Equal("", Assert.Single(ok.Lines).ToString());
         var urc = Take(opened.Events);
         Assert.Equal("+UUTEST", urc.Name);
         Assert.Equal(2, urc[1].ToInt());
-        Assert.Equal(AtStatus.Ok, opened.Send("AT").Status);
+        Assert.Equal(AtStatus.Ok, Send(opened.Device, "AT").Status);
 
-        Assert.Equal(AtStatus.Ok, opened.Send("AT+CPWROFF").Status);
+        Assert.Equal(AtStatus.Ok, Send(opened.Device, "AT+CPWROFF").Status);
         Assert.Equal("+STARTUP", Take(opened.Events).Name);
         Assert.Empty(opened.Events);
     }
@@ -151,7 +142,7 @@ public class DeviceTests
         using var module = ModuleStandIn.Start(withTty: true);
         using var opened = new Opened(new SerialPortDevice(module.Tty, 115200, Handshake.None, 8, Parity.None, StopBits.One));
 
-        var response = opened.Send("AT+GMR");
+        var response = Send(opened.Device, "AT+GMR");
         Assert.Equal(AtStatus.Ok, response.Status);
         Assert.Equal("3.1.0-042", response[0][0].ToUnquotedString());
     }
@@ -196,7 +187,7 @@ public class DeviceTests
         var changed = new BlockingCollection<string>();
         help.PropertyChanged += (m, e) => changed.Add(e.PropertyName);
 
-        Assert.Equal(AtStatus.Ok, opened.Send("AT+GMM").Status);
+        Assert.Equal(AtStatus.Ok, Send(opened.Device, "AT+GMM").Status);
 
         Assert.Equal("Links", Take(changed));
         Assert.Equal("NORA-W36", opened.Device.Description);

@@ -50,7 +50,7 @@ namespace s_center2.ui
 
         private void ShowDevice()
         {
-            TextBlockDevice.Text = device == null ? "" : string.IsNullOrEmpty(device.Description) ? device.ToString() : $"{device} ({device.Description})";
+            TextBlockDevice.Text = device?.ToString() ?? "";
             var serial = device is SerialPortDevice;
             TextBlockPort.Text = serial ? $"Serial port: {device.Id}" : "";
             ComboBoxComPort.IsEnabled = serial;

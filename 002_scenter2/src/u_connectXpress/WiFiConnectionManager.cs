@@ -72,12 +72,6 @@ namespace s_center2.u_connectXpress
 
         private void OnUnsolicitedResponse(Device d, UnsolicitedResponse response)
         {
-            // A greeting means the module restarted, so a pending scan has ended.
-            if (response.Name == d.Greeting)
-            {
-                IsScanning = false;
-            }
-
             foreach (var station in Stations)
             {
                 station.OnUnsolicitedResponse(response);

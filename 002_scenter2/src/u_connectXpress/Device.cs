@@ -285,20 +285,22 @@ namespace s_center2.u_connectXpress
                 return;
             }
 
+            if (line == "OK" || line == "ERROR")
+            {
+                Finish(sent, line == "OK" ? AtStatus.Ok : AtStatus.Error, line);
+                return;
+            }
+
             lock (sync)
             {
-                if (pending != null && line != "OK" && line != "ERROR")
+                if (pending != null)
                 {
                     lines.Add(ResponseLine.From(text));
                     return;
                 }
             }
-
-            if (line == "OK" || line == "ERROR")
-                Finish(sent, line == "OK" ? AtStatus.Ok : AtStatus.Error, line);
             // A line nobody asked for is shown as received data.
-            else
-                DataReceived?.Invoke(this, frame);
+            DataReceived?.Invoke(this, frame);
         }
 
         /// <summary>

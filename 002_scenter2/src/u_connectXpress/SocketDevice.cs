@@ -65,8 +65,11 @@ namespace s_center2.u_connectXpress
             }
             catch
             {
-                // Discards the socket so IsOpenInternal reports closed after a failed connect.
+                // Discards the socket so IsOpenInternal reports closed after a failed connect, then
+                // pauses like SerialPortDevice, so Device.Open retrying a refused connect does
+                // not spin.
                 CloseInternal();
+                await Task.Delay(1000);
 
                 return false;
             }

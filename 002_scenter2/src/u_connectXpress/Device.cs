@@ -49,6 +49,8 @@ namespace s_center2.u_connectXpress
         private AtCommand pending;
         private int sent;
         private Task reading = Task.CompletedTask;
+        private Task<bool> opening = Task.FromResult(false);
+        private int opens;
         private States state = States.Closed;
 
         protected Device()
@@ -101,13 +103,23 @@ namespace s_center2.u_connectXpress
 
             state = States.Opening;
             OnStateChange();
-            // The read loop of the last open must end first, or two loops would share the buffer.
+            return await (opening = Retry(++opens, opening));
+        }
+
+        /// <summary>
+        /// Gives up once a later Open has taken over.
+        /// </summary>
+        private async Task<bool> Retry(int attempt, Task<bool> previous)
+        {
+            // An open that Close cancelled and the read loop of the last open must end first, or
+            // two loops would share the device and the buffer.
+            await previous;
             await reading;
-            while (state == States.Opening)
+            while (state == States.Opening && attempt == opens)
             {
                 if (!await OpenInternal())
                     continue;
-                if (state != States.Opening)
+                if (state != States.Opening || attempt != opens)
                 {
                     CloseInternal();
                     break;

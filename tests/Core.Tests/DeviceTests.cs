@@ -55,6 +55,27 @@ public class DeviceTests
     }
 
     [Fact]
+    public async Task AnOpenCancelledByCloseGivesWayToTheNextOpen()
+    {
+        var free = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+        free.Start();
+        int port = ((System.Net.IPEndPoint)free.LocalEndpoint).Port;
+        free.Stop();
+        var device = new SocketDevice("127.0.0.1", port, SocketDevice.SocketType.Tcp);
+
+        // Nothing listens yet, so the first open keeps retrying until Close cancels it.
+        var cancelled = device.Open();
+        device.Close();
+        var live = device.Open();
+        using var module = ModuleStandIn.Start(false, "--port", port.ToString());
+
+        Assert.False(await cancelled.WaitAsync(Wait));
+        Assert.True(await live.WaitAsync(Wait));
+        Assert.Equal(Device.States.Open, device.State());
+        device.Close();
+    }
+
+    [Fact]
     public void CommandsAreAnsweredInOrderWithTheirOwnInstance()
     {
         using var module = ModuleStandIn.Start();

@@ -88,7 +88,7 @@ def discover(m, cmd):
 @command("AT+UBTC")
 def connect(m, cmd):
     st = state(m)
-    if cmd.s(0)[:12].upper() != PEER[:12] or PEER in st["conns"].values():
+    if cmd.s(0).replace(":", "")[:12].upper() != PEER[:12] or PEER in st["conns"].values():
         raise AtError("peer not in range or already connected")
     open_conn(m, st)
 

@@ -38,11 +38,24 @@ public class DeviceTests
     static Opened Open(ModuleStandIn module) =>
         new(new SocketDevice("127.0.0.1", module.Port, SocketDevice.SocketType.Tcp));
 
+    /// <summary>
+    /// Runs what is posted to it on the pool, marked as its own, as a UI thread's context would.
+    /// </summary>
+    sealed class OpenersContext : SynchronizationContext
+    {
+        public override void Post(SendOrPostCallback d, object? state) =>
+            ThreadPool.QueueUserWorkItem(_ => { SetSynchronizationContext(this); d(state); });
+    }
+
     [Fact]
     public async Task OpenCloseReopenAndTheModuleGoingAway()
     {
         var module = ModuleStandIn.Start();
+        var context = new OpenersContext();
+        SynchronizationContext.SetSynchronizationContext(context);
         using var opened = Open(module);
+        var contexts = new BlockingCollection<SynchronizationContext?>();
+        opened.Device.StateChange += (d, s) => contexts.Add(SynchronizationContext.Current);
         opened.Device.Close();
         Assert.True(await opened.Device.Open().WaitAsync(Wait));
         Assert.Equal(AtStatus.Ok, Send(opened.Device, "AT").Status);
@@ -52,6 +65,8 @@ public class DeviceTests
         Assert.Equal(new[] { Device.States.Opening, Device.States.Open, Device.States.Closed,
             Device.States.Opening, Device.States.Open, Device.States.Closed }, states);
         Assert.Equal(Device.States.Closed, opened.Device.State());
+        // The far-end close too is raised on the context the device was opened from.
+        Assert.All(Enumerable.Range(0, 4).Select(_ => Take(contexts)), c => Assert.Same(context, c));
     }
 
     [Fact]

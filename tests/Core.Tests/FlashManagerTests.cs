@@ -10,8 +10,8 @@ public class FlashManagerTests
     public void FlashesAFileThroughFlashToolWithProgressAndEnd()
     {
         using var module = ModuleStandIn.Start(withTty: true);
+        // Closed, as the device configuration page that holds FlashControl is only offered then.
         var device = new SerialPortDevice(module.Tty, 115200, Handshake.None, 8, Parity.None, StopBits.One);
-        Assert.True(device.Open().WaitAsync(TimeSpan.FromSeconds(10)).Result);
         // A folder name without digits: FlashTool's line "File     : …/nora-w36-3.bin" holds two numbers.
         var dir = Path.Combine(Path.GetTempPath(), "flash" + string.Concat(Guid.NewGuid().ToString("N").Select(c => (char)('g' + c % 16))));
         var firmware = Path.Combine(Directory.CreateDirectory(dir).FullName, "nora-w36-3.bin");
@@ -36,7 +36,9 @@ public class FlashManagerTests
         Assert.All(progress, value => Assert.InRange(value, 0, 100));
         Assert.Equal(100, progress.Last());
         Assert.Equal(data, File.ReadAllBytes(Path.Combine(module.Images, "image1.bin"))[..data.Length]);
-        Assert.Equal(Device.States.Open, device.State());
-        device.Close();
+        Assert.Equal(Device.States.Closed, device.State());
+        // The port is closed again too: only a closed port takes a new name.
+        device.ReassignPortName(module.Tty + "-moved");
+        Assert.Equal(module.Tty + "-moved", device.Name);
     }
 }

@@ -10,7 +10,8 @@ public class GattTests
         using var module = ModuleStandIn.Start();
         var client = Open(module).GetManager<GattClientManager>(null);
 
-        client.Connect("0012F3A4B5C6");
+        // In the form the widget asks for.
+        client.Connect("00:12:F3:A4:B5:C6");
         Until(() => client.Services.Count == 2 && client.Services[1].Descriptors.Count == 2, "discovery");
         Assert.Equal("0012F3A4B5C6p", client.Address);
         Assert.Equal("50656572", client.Services[0].Characteristics.Single().Value);

@@ -10,7 +10,8 @@ namespace s_center2.u_connectXpress
     /// through CommandResponse with the command instance that was sent. Inbound bytes are cut into
     /// "\r\n...\r\n" frames: +UU/+UE lines and the greeting go to UnsolicitedResponse, other lines
     /// to the pending command until its OK or ERROR; bytes outside frames go to DataReceived.
-    /// Responses are raised on the reading thread, state changes on the thread that caused them.
+    /// Responses are raised on the reading thread, state changes on the thread that caused them, or
+    /// for a far-end close on the context the device was opened from.
     /// </summary>
     public abstract class Device : IProduct
     {
@@ -127,8 +128,7 @@ namespace s_center2.u_connectXpress
                 state = States.Open;
                 inbound.Clear();
                 OnStateChange();
-                reading = AsyncRead(buffer);
-                _ = reading.ContinueWith(t => Closed());
+                reading = ReadUntilClosed();
                 return true;
             }
             return false;
@@ -138,6 +138,15 @@ namespace s_center2.u_connectXpress
         {
             if (state != States.Closed)
                 Shut();
+        }
+
+        /// <summary>
+        /// Runs the read loop; when it ends, Closed runs on the context the device was opened from.
+        /// </summary>
+        private async Task ReadUntilClosed()
+        {
+            await AsyncRead(buffer);
+            Closed();
         }
 
         /// <summary>

@@ -169,16 +169,18 @@ namespace s_center2.u_connectXpress
 
 
         /// <summary>
-        /// Closes the port for the duration of the function, then reopens it; the hold task is
-        /// started only after reopening so the waiting read loop resumes on a live port.
+        /// Closes the port for the duration of the function, then reopens it if it was open; the
+        /// hold task is started only after reopening so the waiting read loop resumes on a live port.
         /// </summary>
         public async Task<T> HoldWhile<T>(Func<Task<T>> function)
         {
+            bool wasOpen = port.IsOpen;
             Task<int> task = new Task<int>(() => 0);
             hold = task;
             CloseInternal();
             T result = await function();
-            await OpenInternal();
+            if (wasOpen)
+                await OpenInternal();
             hold = null;
             task.Start();
 

@@ -304,8 +304,9 @@ namespace s_center2.ui
         private void OnCancelClick()
         {
             CancelClick?.Invoke(this, EventArgs.Empty);
-            // Cancelling resets the page to discovery mode, so the next UpdateUi starts a search.
+            // Cancelling resets the page to discovery mode and redraws it, which starts a search.
             IsManualConnect = false;
+            UpdateUi();
         }
 
         private void ButtonCancel_OnClick(object sender, RoutedEventArgs e)

@@ -65,11 +65,11 @@ public sealed partial class AtManualControl: UserControl
         AtCommandDescription.Children.Clear();
         AtCommandDescription.Children.Add(new TextBlock { Text = definition.Brief });
 
-        // Each syntax becomes a link that sends the syntax text (without the '$' of repeated keys)
-        // to the terminal input, and its value is indented beneath it.
+        // Each syntax becomes a link that shows the command's readable line and sends it to the
+        // terminal input, and its value is indented beneath it.
         foreach (var kv in definition.Syntax)
         {
-            HyperlinkButton button = new() { Content = kv.Value.Syntax };
+            HyperlinkButton button = new() { Content = kv.Value.Command };
                 button.Click += (sender, _) =>
                 {
                     OnCommandSelected(((HyperlinkButton)sender).Content.ToString()!);

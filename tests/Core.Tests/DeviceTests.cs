@@ -43,7 +43,7 @@ public class DeviceTests
     /// </summary>
     sealed class OpenersContext : SynchronizationContext
     {
-        public override void Post(SendOrPostCallback d, object? state) =>
+        public override void Post(SendOrPostCallback d, object state) =>
             ThreadPool.QueueUserWorkItem(_ => { SetSynchronizationContext(this); d(state); });
     }
 
@@ -54,7 +54,7 @@ public class DeviceTests
         var context = new OpenersContext();
         SynchronizationContext.SetSynchronizationContext(context);
         using var opened = Open(module);
-        var contexts = new BlockingCollection<SynchronizationContext?>();
+        var contexts = new BlockingCollection<SynchronizationContext>();
         opened.Device.StateChange += (d, s) => contexts.Add(SynchronizationContext.Current);
         opened.Device.Close();
         Assert.True(await opened.Device.Open().WaitAsync(Wait));

@@ -2,6 +2,7 @@
 // (stubs/locate-engine), each test on a loopback address of its own.
 using System.Collections.Concurrent;
 using LocateEngineStandIn;
+using MQTTnet;
 using Newtonsoft.Json;
 using s_center2.u_Locate;
 using Xunit;
@@ -168,6 +169,24 @@ namespace Core.Tests
             Assert.Equal((false, "Conflict", "Area name already exists"), await locate.PostArea(new Area { name = "Hall" }, "/areas"));
             Assert.Equal((false, "NotFound", "Anchor not found"), await locate.DeleteAnchor("/anchors/", "A9"));
             Assert.Equal((false, "Validation Error", "Field required"), await locate.PostArea(new Area(), "/areas"));
+        }
+
+        [Fact]
+        public async Task AnchorQueryTakesTheReplyAndGivesNullWithoutOne()
+        {
+            using var client = new MqttClientFactory().CreateMqttClient();
+            await client.ConnectAsync(new MqttClientOptionsBuilder().WithTcpServer(engine.Ip, locate.MqttPort).Build());
+            await client.SubscribeAsync("provision/area/created");
+            await client.SubscribeAsync("anchors/list");
+
+            // An area notice comes during the query, but no reply: that is no list of anchors.
+            var query = AnchorController.GetAnchorsToList(client, "anchors/get");
+            await locate.PostArea(new Area { name = "Hall" }, "/areas");
+            Assert.Null(await query);
+
+            query = AnchorController.GetAnchorsToList(client, "anchors/get");
+            await client.PublishStringAsync("anchors/list", "{\"A1\": {\"anchor_id\": \"A1\", \"x\": 1.5}}");
+            Assert.Equal(1.5, (await query).Single(a => a.anchor_id == "A1").x);
         }
 
         [Fact]

@@ -159,7 +159,9 @@ namespace s_center2.ui
                 {
                     retries++;
                 }
-                timer.Start();
+                // A disconnect clicked while Open was pending has closed the locate; it stays so.
+                if (locate.State() != Locate.States.Closed)
+                    timer.Start();
             }
         }
         

@@ -1,8 +1,9 @@
 # Stand-in for the radio module (not the real firmware): its TCP sockets, carried by real TCP
 # sockets of this machine (loopback peers only). Command and reply forms follow SocketManager and
 # AtSocket: create +USOCR:<h>; connect, then +UESOC:<h>; listen, then +UESOIC:<new h>,"<ip>",<listen h>
-# per incoming connection; +USOPA:<h>,"<ip>",<port>; +USOWS:<h>,<written>; +UESODA:<h>,<waiting>
-# when data arrives; +USORS:<h>,<length>,"<text>"; +UESOCL:<h> when the peer closes.
+# per incoming connection; +USOPA:<h>,"<ip>",<port>; +USOWS:<h>,<written>; AT+USOWB=<h> with the
+# data as a binary payload, answered OK; +UESODA:<h>,<waiting> when data arrives;
+# +USORS:<h>,<length>,"<text>"; +UESOCL:<h> when the peer closes. An IPv6 socket listens on ::1.
 import socket
 import threading
 
@@ -77,9 +78,9 @@ def start(fn, m, st, h):
 
 @command("AT+USOCR")
 def create(m, cmd):
-    if cmd.i(0) != 6 or cmd.i(1, 0) != 0:
-        raise AtError("only TCP over IPv4")
-    return ["+USOCR:%d" % add(m, socket.socket())]
+    if cmd.i(0) != 6 or cmd.i(1, 0) not in (0, 1):
+        raise AtError("only TCP")
+    return ["+USOCR:%d" % add(m, socket.socket(socket.AF_INET6 if cmd.i(1, 0) else socket.AF_INET))]
 
 
 @command("AT+USOC")
@@ -113,7 +114,7 @@ def listen(m, cmd):
     s = entry(m, cmd)
     try:
         s["sock"].setsockopt(socket.SOL_SOCKET, socket.SO_REUSEADDR, 1)
-        s["sock"].bind(("127.0.0.1", cmd.i(1)))
+        s["sock"].bind(("::1" if s["sock"].family == socket.AF_INET6 else "127.0.0.1", cmd.i(1)))
         s["sock"].listen()
     except (OSError, TypeError):
         raise AtError("cannot listen")
@@ -137,6 +138,15 @@ def write_string(m, cmd):
     except OSError:
         raise AtError("not connected")
     return ["+USOWS:%d,%d" % (cmd.i(0), len(data))]
+
+
+@command("AT+USOWB")
+def write_binary(m, cmd):
+    s = entry(m, cmd)
+    try:
+        s["sock"].send(cmd.payload or b"")
+    except OSError:
+        raise AtError("not connected")
 
 
 @command("AT+USORS")

@@ -181,6 +181,11 @@ public class DeviceTests
         var response = Send(opened.Device, "AT+GMR");
         Assert.Equal(AtStatus.Ok, response.Status);
         Assert.Equal("3.1.0-042", response[0][0].ToUnquotedString());
+
+        // A hold whose work fails still gives the port back to the device.
+        var hold = ((SerialPortDevice)opened.Device).HoldWhile<int>(() => throw new IOException("busy"));
+        Assert.IsType<IOException>(Assert.Throws<AggregateException>(() => hold.Wait(Wait)).InnerException);
+        Assert.Equal(AtStatus.Ok, Send(opened.Device, "AT+GMR").Status);
     }
 
     [Fact]

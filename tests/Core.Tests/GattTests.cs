@@ -70,4 +70,28 @@ public class GattTests
         server.Activate(service);
         Until(() => !service.NotActive && value.Handle > 0 && description.Handle > 0, "activation after the greeting");
     }
+
+    [Fact]
+    public void ARemovedCharacteristicsDescriptorsLeaveTheServicesList()
+    {
+        var service = new GattServerService();
+        var kept = new GattServerCharacteristic { Uuid = "2A37" };
+        var removed = new GattServerCharacteristic { Uuid = "2A38" };
+        kept.Descriptors.Add(new GattServerDescriptor { Uuid = "2901" });
+        removed.Descriptors.Add(new GattServerDescriptor { Uuid = "2902" });
+        service.Characteristics.Add(kept);
+        service.Characteristics.Add(removed);
+
+        // As the service control's remove button does.
+        service.Characteristics.Remove(removed);
+        Assert.Equal(kept.Descriptors, service.Descriptors);
+    }
+
+    [Fact]
+    public void PropertyFlagsAreEncodedWithoutPaddingTheCallersList()
+    {
+        var flags = new List<bool> { false, true, false, true };
+        Assert.Equal("0A", AtValue.From(flags).ToString());
+        Assert.Equal(4, flags.Count);
+    }
 }

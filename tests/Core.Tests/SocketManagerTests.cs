@@ -30,12 +30,14 @@ public class SocketManagerTests
         Assert.True(accept.Wait(Wait));
         using var accepted = accept.Result;
         Until(() => client.State == SocketState.Connected, "connected");
-        client.Write(Encoding.UTF8.GetBytes("hello"));
+        // Quotes, commas and line breaks reach the peer as they were.
+        var hello = "say \"hello\",\r\nbye";
+        client.Write(Encoding.UTF8.GetBytes(hello));
         var stream = accepted.GetStream();
         stream.ReadTimeout = (int)Wait.TotalMilliseconds;
-        var written = new byte[5];
+        var written = new byte[hello.Length];
         stream.ReadExactly(written);
-        Assert.Equal("hello", Encoding.UTF8.GetString(written));
+        Assert.Equal(hello, Encoding.UTF8.GetString(written));
         stream.Write(Encoding.UTF8.GetBytes("world"));
         Until(() => Text(read) == "world", "the peer's data");
 
@@ -66,5 +68,25 @@ public class SocketManagerTests
         accepted.Close();
         Until(() => client.State == SocketState.Closed && !manager.Sockets.Contains(client), "the peer's close");
         peer.Stop();
+    }
+
+    [Fact]
+    public void AnIncomingConnectionTakesTheListeningSocketsIpVersion()
+    {
+        using var module = ModuleStandIn.Start();
+        var manager = Open(module).GetManager<SocketManager>(null);
+        manager.CreateSocket(SocketProtocol.Tcp, InternetProtocol.Version6);
+        Until(() => manager.Sockets.Count == 1, "the created socket");
+        var free = new TcpListener(IPAddress.IPv6Loopback, 0);
+        free.Start();
+        var port = ((IPEndPoint)free.LocalEndpoint).Port;
+        free.Stop();
+        manager.Sockets[0].Listen(port);
+        Until(() => manager.Sockets[0].State == SocketState.Listening, "listening");
+
+        using var caller = new TcpClient(AddressFamily.InterNetworkV6);
+        caller.Connect(IPAddress.IPv6Loopback, port);
+        Until(() => manager.Sockets.Count == 2, "the incoming socket");
+        Assert.Equal((SocketProtocol.Tcp, InternetProtocol.Version6), (manager.Sockets[1].Protocol, manager.Sockets[1].IpVersion));
     }
 }

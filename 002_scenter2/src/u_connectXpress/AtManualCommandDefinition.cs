@@ -85,10 +85,10 @@ namespace s_center2.u_connectXpress
                 sb.Append(Desc);
                 sb.Append("\r\n");
             }
-            foreach (var (syntax, command) in Syntax)
+            foreach (var command in Commands)
             {
                 sb.Append("\r\n");
-                sb.Append(syntax);
+                sb.Append(command.Syntax);
                 sb.Append("\r\n    ");
                 sb.Append(command.ToString());
             }

@@ -21,11 +21,12 @@ namespace s_center2.u_connectXpress
                 }
                 return string.Join(",", Parameters);
             }
-            // "+X:a,b" sets Name to "+X" and Parameters to a and b. Without a colon, Name keeps
-            // its previous value and the whole text is split on commas.
+            // "+X:a,b" sets Name to "+X" and Parameters to a and b; only the first colon ends the
+            // name. Without a colon, Name keeps its previous value and the whole text is split on
+            // commas.
             set
             {
-                var split = value.Split(new[] { ':' });
+                var split = value.Split(new[] { ':' }, 2);
                 if (split.Length < 2)
                 {
                     // some responses use no names for their arguments

@@ -122,15 +122,14 @@ namespace s_center2.u_connectXpress
         }
 
         /// <summary>
-        /// Sends the data as a quoted string, so the bytes must be valid UTF-8 text.
+        /// Sends the data as a binary payload, so quotes and line breaks in it go out unchanged.
         /// </summary>
         public void Write(IList<byte> data)
         {
-            var text = Utf8.GetString(data);
             device.Command(new AtCommand(
-                WriteStringCommand,
-                AtValue.From(Handle),
-                AtValue.From($"\"{text}\"")
+                WriteCommand,
+                data,
+                AtValue.From(Handle)
             ));
         }
 
@@ -225,17 +224,21 @@ namespace s_center2.u_connectXpress
                 Host = response[0][1].ToUnquotedString();
                 Port = response[0][2].ToInt();
             }
+            if (command.Matches(WriteCommand))
+            {
+                OnWritten(command.Payload);
+            }
             if (command.Matches(WriteStringCommand))
             {
-                var text = command[1].ToUnquotedString();
+                var bytes = Utf8.Strict.GetBytes(command[1].ToUnquotedString());
                 // The module reports how many bytes it accepted, so only that prefix is reported
                 // as written.
                 var length = response[0][1].ToInt();
-                if (length < text.Length)
+                if (length < bytes.Length)
                 {
-                    text = text[..length];
+                    bytes = bytes[..length];
                 }
-                OnWritten(Utf8.GetBytes(text));
+                OnWritten(bytes);
             }
             if (command.Matches(ReadStringCommand))
             {

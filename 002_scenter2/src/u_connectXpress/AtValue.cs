@@ -139,9 +139,8 @@ namespace s_center2.u_connectXpress
         /// <returns>The bytes.</returns>
         private static List<byte> FlagsToBytes(IEnumerable<bool> flags)
         {
-            // A caller's List<bool> is used as it is, so the padding below adds false entries to
-            // the caller's own list.
-            var values = (flags as List<bool>) ?? new List<bool>(flags);
+            // A copy, so the padding below leaves the caller's own list as it was.
+            var values = new List<bool>(flags);
 
             // we pad the bit array if needed
             var padding = values.Count % 8;

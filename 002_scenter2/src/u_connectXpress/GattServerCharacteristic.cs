@@ -201,9 +201,9 @@ namespace s_center2.u_connectXpress
 
         private void Descriptors_OnCollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
         {
-            if (e.Action == NotifyCollectionChangedAction.Add)
+            if (e.Action == NotifyCollectionChangedAction.Add || e.Action == NotifyCollectionChangedAction.Replace)
             {
-                // Assumes a single added item, read at NewStartingIndex.
+                // Assumes a single added or replacing item, read at NewStartingIndex.
                 var newDescriptor = Descriptors[e.NewStartingIndex];
                 newDescriptor.Characteristic = this;
                 newDescriptor.PropertyChanged += Descriptor_OnPropertyChanged;

@@ -63,7 +63,8 @@ namespace s_center2.u_connectXpress
 		Characteristics_OnCollectionChanged(object sender,
 			NotifyCollectionChangedEventArgs e)
 		{
-			if (NotifyCollectionChangedAction.Add == e.Action)
+			if (NotifyCollectionChangedAction.Add == e.Action
+				|| NotifyCollectionChangedAction.Replace == e.Action)
 			{
 				// Only the item at NewStartingIndex is wired, so an Add carrying several items
 				// leaves the rest without Service or handlers.
@@ -72,9 +73,6 @@ namespace s_center2.u_connectXpress
 				c.Descriptors.CollectionChanged +=
 					Descriptors_OnCollectionChanged;
 				c.PropertyChanged += Characteristic_OnPropertyChanged!;
-				// Rebuilds the flattened Descriptors list at once so the new characteristic's
-				// existing descriptors show up; sender and args are unused there.
-				Descriptors_OnCollectionChanged(null!, null!);
 			}
 
 			// Remove and Replace both carry OldItems, so the same unhooking covers either case.
@@ -89,6 +87,10 @@ namespace s_center2.u_connectXpress
 						c.Service = null;
 					}
 
+			// Rebuilds the flattened Descriptors list after every change, so added
+			// characteristics' descriptors show up and removed ones' go; sender and args are
+			// unused there.
+			Descriptors_OnCollectionChanged(null!, null!);
 			OnPropertyChanged(nameof(Characteristics));
 		}
 

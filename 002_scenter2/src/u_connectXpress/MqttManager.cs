@@ -392,7 +392,7 @@ namespace s_center2.u_connectXpress
 				// values and the echoed command holds them.
 				if (command.Values.Count < 2)
 				{
-					// Assumes the response supplies fields up to index 4; fewer would fail here.
+					// Fields missing from the response up to index 4 read as empty.
 					Host = response[0][1].ToUnquotedString();
 					Port = response[0][2].ToInt();
 					ClientId = response[0][3].ToUnquotedString();
@@ -400,8 +400,8 @@ namespace s_center2.u_connectXpress
 				}
 				else
 				{
-					// Assumes the set command held all four slots; a short SetParameters call
-					// without client id or username would index past them.
+					// A short SetParameters call without client id or username reads those
+					// slots as empty, so they are blanked.
 					Host = command[1].ToUnquotedString();
 					Port = command[2].ToInt();
 					ClientId = command[3].ToUnquotedString();
@@ -424,8 +424,8 @@ namespace s_center2.u_connectXpress
 				else
 				{
 					IsTls = command[1].ToInt() == 1;
-					// Same indexing as the parameters case: a plain TLS-off command has no names
-					// at indices 2 to 4.
+					// As in the parameters case: a plain TLS-off command has no names at indices
+					// 2 to 4, which read as empty and blank them.
 					CaCertificateName = command[2].ToUnquotedString();
 					ClientCertificateName = command[3].ToUnquotedString();
 					ClientPrivateKeyName = command[4].ToUnquotedString();

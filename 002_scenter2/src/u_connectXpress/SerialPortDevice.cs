@@ -178,11 +178,19 @@ namespace s_center2.u_connectXpress
             Task<int> task = new Task<int>(() => 0);
             hold = task;
             CloseInternal();
-            T result = await function();
-            if (wasOpen)
-                await OpenInternal();
-            hold = null;
-            task.Start();
+            T result;
+            try
+            {
+                result = await function();
+            }
+            finally
+            {
+                // Also when the function throws, so the port and the waiting read loop come back.
+                if (wasOpen)
+                    await OpenInternal();
+                hold = null;
+                task.Start();
+            }
 
             return result;
         }

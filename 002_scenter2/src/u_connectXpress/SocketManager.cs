@@ -103,11 +103,12 @@ namespace s_center2.u_connectXpress
         {
             if (response.Name.Equals(IncomingEvent))
             {
-                // The event's first value is the handle of the new socket.
+                // The event's first value is the handle of the new socket, its third that of the
+                // listening socket.
                 int handle = response[0].ToInt(0);
-                // Protocol and IP version are copied from a known socket with that handle; if none
-                // matches, TCP over IPv4 is assumed.
-                AtSocket socket = sockets.Find(s => s.Handle == handle);
+                // Protocol and IP version are copied from the listening socket; if it is not
+                // known, TCP over IPv4 is assumed.
+                AtSocket socket = sockets.Find(s => s.Handle == response[2].ToInt(-1));
                 SocketProtocol prot = socket?.Protocol ?? SocketProtocol.Tcp;     //hard to tell in advance... might have to default to Tcp
                 InternetProtocol ip = socket?.IpVersion ?? InternetProtocol.Version4;
                 string data = response[1].ToUnquotedString();

@@ -62,11 +62,12 @@ namespace FlashTool
     /// <param name="file">Binary blob file</param>
     /// <param name="binaryInfo">Binary blob inforamatio</param>
     /// <param name="progress">Progress notification</param>
-    public void updateBinaryBlob(SerialPort port, string file, fWInformation binaryInfo, progressDelegate progress)
+    /// <returns>True on successful transfer</returns>
+    public bool updateBinaryBlob(SerialPort port, string file, fWInformation binaryInfo, progressDelegate progress)
     {
       // Blob transfers always use 128 byte CRC blocks, whatever type updateNora would pick.
       var xmodem = new Xmodem(Xmodem.XmodemType.XmodemCrc);
-      var fileStream = new FileStream(file, FileMode.Open, FileAccess.Read);
+      using var fileStream = new FileStream(file, FileMode.Open, FileAccess.Read);
       Console.WriteLine("Flashing in " + binaryInfo.fwName + "...");
       // Drops stale input so only the reply to the x command is read below.
       port.DiscardInBuffer();
@@ -77,10 +78,9 @@ namespace FlashTool
       Thread.Sleep(200);
       port.DiscardInBuffer();
       checkXmodemStartCharacter(port);
-      // The transfer result is ignored here, so the completion message prints even when the
-      // transfer fails.
-      xmodem.transfer(port.BaseStream, fileStream, progress);
-      Console.WriteLine("\n" + binaryInfo.fwName + " flashing complete\n");
+      var result = xmodem.transfer(port.BaseStream, fileStream, progress);
+      Console.WriteLine("\n" + binaryInfo.fwName + (result ? " flashing complete\n" : " flashing failed\n"));
+      return result;
     }
 
     /// <summary>
@@ -103,7 +103,7 @@ namespace FlashTool
       }
 
       var xmodem = new Xmodem(type);
-      var fileStream = new FileStream(file, FileMode.Open, FileAccess.Read);
+      using var fileStream = new FileStream(file, FileMode.Open, FileAccess.Read);
 
 
 
@@ -121,7 +121,7 @@ namespace FlashTool
 
       result = xmodem.transfer(port.BaseStream, fileStream, progress);
 
-      // Closes the port but not fileStream.
+      // Closes the port; fileStream is closed on leaving, also on an exception.
       port.Close();
       return result;
     }

@@ -226,7 +226,7 @@ namespace FlashTool
 
                     OutWriter.WriteLine("Updating Firmware.");
 
-                    progressDelegate showProgress = progress == 0 ? new progressDelegate(ShowProgress) : null;
+                    progressDelegate showProgress = progress != 1 ? new progressDelegate(ShowProgress) : null;
                     ret = fireWare.updateNora(serialPort, filename, showProgress, xmodemType);
                 }
                 catch
@@ -321,10 +321,12 @@ namespace FlashTool
                     inf.signatureString = streamReader.ReadToEnd();
                 }
             }
-            else if (deviceName == "NINA-B1" || deviceName == "ANNA-B1")
+            else if (deviceName == "NINA-B1" || deviceName == "ANNA-B1" || (updateAllImages && (deviceName == "NINA-B3" || deviceName == "NINA-B4" || deviceName == "ANNA-B4")) ||
+                new List<string> { "NINA-ESP", "NINA-B2", "NINA-W1", "NINA-W13", "NINA-W15" }.Contains(deviceName))
             {
-                // dat was loaded by the NINA-B1/ANNA-B1 block above, which always runs for these
-                // device names.
+                // Without secure boot the JSON container still names the images. For NINA-B1/ANNA-B1
+                // the block above loaded it; for the other modules that read it below it loads here.
+                dat = dat ?? new SecureBootContainer(filename);
                 FileInformation Connectivity = dat.getFileInformationbyLabel("ConnectivitySoftware");
                 searchPath = Path.GetDirectoryName(Path.GetFullPath(filename)) + Path.DirectorySeparatorChar;
                 filename = searchPath + Connectivity.File;
@@ -341,8 +343,7 @@ namespace FlashTool
             {
                 FlashLoader.fWInformation infSoftdevice = new FlashLoader.fWInformation(true, baud);
 
-                // dat is only set when secure boot or the B1 block created it; otherwise this line
-                // throws NullReferenceException.
+                // dat was loaded by the secure-boot branch or the container branch above.
                 FileInformation softDevice = dat.getFileInformationbyLabel("SoftDevice");
 
                 infSoftdevice.address = softDevice.Address;
@@ -429,11 +430,11 @@ namespace FlashTool
                     serialPort.Open();
                     if (progress == 1)
                     {
-                        fireWare.updateBinaryBlob(serialPort, filenamePartitionTable, infPartitionTable, null);
+                        ret = fireWare.updateBinaryBlob(serialPort, filenamePartitionTable, infPartitionTable, null);
                     }
                     else
                     {
-                        fireWare.updateBinaryBlob(serialPort, filenamePartitionTable, infPartitionTable, ShowProgress);
+                        ret = fireWare.updateBinaryBlob(serialPort, filenamePartitionTable, infPartitionTable, ShowProgress);
                     }
                     serialPort.Close();
                 }

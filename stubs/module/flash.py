@@ -2,7 +2,7 @@
 # boot-loader text mode (replies end in OK or ERROR and the prompt "\r\n> "), an XMODEM receiver (128-byte
 # CRC and 1k blocks) that writes each image into --images as imageN.bin, a log of the update commands
 # (--images/commands.log), and DTR: after a train of five pulses (from the preload library dtr.c) the
-# module restarts.
+# module restarts. The test-only AT+XCANCEL makes the next XMODEM receiver cancel at its first block.
 import binascii
 import os
 import socket
@@ -11,9 +11,10 @@ import zlib
 
 from core import command, AtError
 
-SOH, STX, EOT, ACK, NAK = 0x01, 0x02, 0x04, 0x06, 0x15
+SOH, STX, EOT, ACK, NAK, CAN = 0x01, 0x02, 0x04, 0x06, 0x15, 0x18
 IMAGES = []                      # each image received, kept across restarts
 DTR = {"level": False, "pulses": 0, "changes": 0}
+CANCEL = {"next": False}         # AT+XCANCEL
 
 
 def log(m, line):
@@ -24,10 +25,11 @@ def log(m, line):
 
 class Receiver:
     """XMODEM receiver: 'C' until the first block, ACK or NAK per block (number and CRC-16), ACK on EOT,
-    then the image is saved and done(m) runs; the bytes it returns go out with the ACK."""
+    then the image is saved and done(m) runs; the bytes it returns go out with the ACK. After AT+XCANCEL it
+    answers the first block with CAN and hands back to the mode that started it."""
 
     def __init__(self, m, done):
-        self.done = done
+        self.done, self.previous = done, m.handler
         self.buf, self.data, self.block, self.started = bytearray(), bytearray(), 0, False
         m.set_handler(self)
         m.later(0.2, lambda: self.tick(m))
@@ -51,6 +53,11 @@ class Receiver:
                 self.started = True
             self.buf.append(b)
             if len(self.buf) == (133 if self.buf[0] == SOH else 1029):
+                if CANCEL["next"]:
+                    CANCEL["next"] = False
+                    m.set_handler(self.previous)
+                    m.write(bytes([CAN]))
+                    return
                 n, payload, crc = self.buf[1], bytes(self.buf[3:-2]), (self.buf[-2] << 8) | self.buf[-1]
                 ok = n + self.buf[2] == 0xFF and binascii.crc_hqx(payload, 0) == crc
                 self.buf = bytearray()
@@ -140,6 +147,12 @@ def system_firmware_update(m, cmd):
     if cmd.i(0) != 0:
         raise AtError(cmd.text)
     Receiver(m, lambda m: m.restart() or b"")
+
+
+@command("AT+XCANCEL")
+def cancel(m, cmd):
+    """Test only: the next XMODEM transfer is cancelled at its first block."""
+    CANCEL["next"] = True
 
 
 def dtr(m, level):

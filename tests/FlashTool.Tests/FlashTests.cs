@@ -117,16 +117,24 @@ public class FlashTests
     }
 
     [Theory]
-    [InlineData(false)]
-    [InlineData(true)]
-    public void SecureBootUpdate(bool fromBootLoader)
+    [InlineData(false, false)]
+    [InlineData(true, false)]
+    [InlineData(false, true)]
+    public void SecureBootUpdate(bool fromBootLoader, bool bareFileName)
     {
         using var module = ModuleStandIn.Start(withTty: true);
         if (fromBootLoader)
             EnterBootLoader(module);
         var container = Container(Entry("ConnectivitySoftware", "0x0", 7000));
+        var workingDirectory = Environment.CurrentDirectory;
+        if (bareFileName) // as in the help example: the images are found beside the container
+        {
+            Environment.CurrentDirectory = dir;
+            container = Path.GetFileName(container);
+        }
 
         var (code, _) = Run("--port=" + module.Tty, "--baud=115200", "--secureBootEnabled=TRUE", container);
+        Environment.CurrentDirectory = workingDirectory;
 
         Assert.Equal(0, code);
         if (fromBootLoader)
@@ -166,17 +174,19 @@ public class FlashTests
         }
     }
 
-    [Fact]
-    public void NinaB3UpdatesSoftDeviceThenFirmware()
+    [Theory]
+    [InlineData("TRUE", "b 0x0")]
+    [InlineData("FALSE", "b 0x01770")]
+    public void NinaB3UpdatesSoftDeviceThenFirmware(string secureBoot, string last)
     {
         using var module = ModuleStandIn.Start(withTty: true);
         var container = Container(Entry("ConnectivitySoftware", "0x0", 6000), Entry("SoftDevice", "0x1", 5000));
 
-        var (code, _) = Run("--port=" + module.Tty, "--baud=115200", "--deviceName=NINA-B3", "--secureBootEnabled=TRUE",
+        var (code, _) = Run("--port=" + module.Tty, "--baud=115200", "--deviceName=NINA-B3", "--secureBootEnabled=" + secureBoot,
             "--updateAllImages=TRUE", container);
 
         Assert.Equal(0, code);
-        Assert.Contains("x 0x01388 0x1388 3.2.0-001 0x3 0x1", Log(module, "b 0x0"));
+        Assert.Contains("x 0x01388 0x1388 3.2.0-001 0x3 0x1", Log(module, last));
         AssertImages(module, 128, Path.Combine(dir, "SoftDevice.bin"), Path.Combine(dir, "ConnectivitySoftware.bin"));
     }
 
@@ -196,16 +206,28 @@ public class FlashTests
         AssertImages(module, 128);
     }
 
-    [Fact]
-    public void NinaW1WritesThePartitionTableFromBootMode()
+    [Theory]
+    [InlineData("TRUE", false)]
+    [InlineData("FALSE", false)]
+    [InlineData("TRUE", true)]
+    public void NinaW1WritesThePartitionTableFromBootMode(string secureBoot, bool partitionTableCancelled)
     {
         using var module = ModuleStandIn.Start(withTty: true);
+        if (partitionTableCancelled)
+            new FlashTool.FlashTool(TextWriter.Null).RunCommands(module.Tty, "AT+XCANCEL");
         EnterBootLoader(module);
         var container = Container(Entry("ConnectivitySoftware", "0x0", 6000), Entry("PartitionTable", "0x2", 300));
 
-        var (code, _) = Run("--port=" + module.Tty, "--baud=115200", "--deviceName=NINA-W1", "--secureBootEnabled=TRUE",
+        var (code, output) = Run("--port=" + module.Tty, "--baud=115200", "--deviceName=NINA-W1", "--secureBootEnabled=" + secureBoot,
             "--updateAllImages=TRUE", container);
 
+        if (partitionTableCancelled)
+        {
+            Assert.Equal(1, code);
+            Assert.Contains("Device firmware could not be updated.", output);
+            AssertImages(module, 128);
+            return;
+        }
         Assert.Equal(0, code);
         AssertImages(module, 128, Path.Combine(dir, "PartitionTable.bin"), Path.Combine(dir, "ConnectivitySoftware.bin"));
     }

@@ -70,7 +70,7 @@ namespace s_center2 {
         public void CopyTo(T[] array, int arrayIndex) {
             if (array == null)
                 throw new ArgumentNullException();
-            if (arrayIndex < 0 || arrayIndex >= array.Length)
+            if (arrayIndex < 0 || arrayIndex > array.Length)
                 throw new ArgumentOutOfRangeException(nameof(arrayIndex));
             if (arrayIndex + Count > array.Length)
                 throw new ArgumentException("Destination array has insufficient space past arrayIndex.");

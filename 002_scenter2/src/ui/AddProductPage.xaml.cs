@@ -21,6 +21,7 @@ namespace s_center2.ui
         private const int SelectLocate = 1;
         
         private bool advanced = false;
+        private CancellationTokenSource search = new();
 
         public Dictionary<string, string> LocateHosts { get; set; } = new();
 
@@ -91,7 +92,9 @@ namespace s_center2.ui
             bool isSerialEvk = ComboBoxType.SelectedIndex == SelectEvk;
             bool isLocate = ComboBoxType.SelectedIndex == SelectLocate;
 
-            CancellationTokenSource source = new CancellationTokenSource();
+            // A new pass cancels the one before it, so an older search cannot overwrite the list.
+            search.Cancel();
+            CancellationTokenSource source = search = new CancellationTokenSource();
             CancellationToken ct = source.Token;
 
             // Cancel task if manual connect
@@ -117,7 +120,14 @@ namespace s_center2.ui
                 // The list is cleared before discovery, so results from an earlier search are not
                 // shown while the new one runs.
                 ulocateHostsList.ItemsSource = null;
-                await FindLocateInstances(ct, source);
+                try
+                {
+                    await FindLocateInstances(ct, source);
+                }
+                catch (OperationCanceledException)
+                {
+                    // A later UpdateUi took over the search
+                }
             }
 
         }
@@ -338,7 +348,7 @@ namespace s_center2.ui
                 // given a cancelled token and the body never runs.
                 while (!ct.IsCancellationRequested)
                 {
-                    LocateHosts.Clear();
+                    var hosts = new Dictionary<string, string>();
                     var names = await ZeroconfResolver.BrowseDomainsAsync(cancellationToken:ct);
 
                     var responses = names != null
@@ -350,16 +360,20 @@ namespace s_center2.ui
                     
                     foreach (var host in ulocateHosts)
                     {
-                        // The part of the display name before the first space becomes the
-                        // dictionary key. For example, "ulocateEngine abc" gives "ulocateEngine".
-                        string hostname = host.DisplayName?.Split(' ', 2)[0] ?? string.Empty;
+                        // The whole display name becomes the dictionary key, so engines whose
+                        // names share a first word are all listed.
+                        string hostname = host.DisplayName ?? string.Empty;
                         string address = host.IPAddress ?? string.Empty;
 
-                        // On a duplicate hostname the loop stops entirely, so hosts listed after
-                        // the first repeat are not added.
-                        if (LocateHosts.ContainsKey(hostname)) break;
-                        LocateHosts.Add(hostname, address);
+                        // A repeated hostname is skipped; the hosts after it are still added.
+                        if (hosts.ContainsKey(hostname)) continue;
+                        hosts.Add(hostname, address);
                     }
+                    // Each pass fills its own dictionary and publishes it whole, so the list is
+                    // never read while a search is still adding to it; a pass that a later
+                    // UpdateUi cancelled publishes nothing.
+                    ct.ThrowIfCancellationRequested();
+                    LocateHosts = hosts;
 
                     cts.Cancel();
                 }

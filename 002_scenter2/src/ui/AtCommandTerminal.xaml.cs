@@ -49,6 +49,8 @@ public sealed partial class AtCommandTerminal : UserControl, IWidgetContent
         get => device;
         set
         {
+            // Unhooks the earlier device, so only the current one writes to this terminal.
+            Dispose();
             device = value as u_connectXpress.Device;
 
             if (device == null)
@@ -81,11 +83,11 @@ public sealed partial class AtCommandTerminal : UserControl, IWidgetContent
         }
     }
 
-    private void UpdateManual()
+    private async void UpdateManual()
     {
-        // This blocks on the lookup, and device may still be null if Services is set before
-        // Product.
-        AtManualControl.AtManual = Services.GetManualFor(device).Result;
+        // The lookup is awaited, not blocked on, and device may still be null if Services is set
+        // before Product.
+        AtManualControl.AtManual = await Services.GetManualFor(device);
     }
 
     public Windows.Foundation.Size DefaultSize => new(600, 400);
@@ -220,9 +222,8 @@ public sealed partial class AtCommandTerminal : UserControl, IWidgetContent
                 ConsoleInput.SelectionLength)
             .Next(ConsoleInput.Text);
 
-        // Length is set before Start, and this order is kept in both tab directions.
-        ConsoleInput.SelectionLength = p.Length;
-        ConsoleInput.SelectionStart = p.Start;
+        // Start and length are set together, so the length is not clamped against the old start.
+        ConsoleInput.Select(p.Start, p.Length);
     }
 
     private void TabBackwards()
@@ -231,8 +232,7 @@ public sealed partial class AtCommandTerminal : UserControl, IWidgetContent
                 ConsoleInput.SelectionLength)
             .Previous(ConsoleInput.Text);
 
-        ConsoleInput.SelectionLength = p.Length;
-        ConsoleInput.SelectionStart = p.Start;
+        ConsoleInput.Select(p.Start, p.Length);
     }
 
     /// <summary>

@@ -37,6 +37,7 @@ namespace s_center2.ui
 
         private void UpdateLinks()
         {
+            Links.Children.Clear();
             foreach (var link in manager.Links)
             {
                 var pill = new Button { Tag = "\uE721", Content = link.type };

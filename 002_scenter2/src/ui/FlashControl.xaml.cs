@@ -36,9 +36,7 @@ namespace s_center2.ui {
                 return;
 
             var config = new FlashConfiguration(FileName.Text);
-            // The configuration is loaded through a new FileService rather than the injected one
-            // passed to FlashManager below.
-            config.Load(new FileService());
+            config.Load(FileService!);
 
             var manager = new FlashManager(FileService!, Device, config, GetBaud());
             manager.FlashStarted += Manager_FlashStarted;

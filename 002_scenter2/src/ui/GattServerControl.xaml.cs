@@ -76,6 +76,7 @@ namespace s_center2.ui
 
         public void Dispose()
         {
+            if (manager == null) return;
             manager.PropertyChanged -= ManagerOnPropertyChanged;
         }
 
@@ -96,6 +97,8 @@ namespace s_center2.ui
             {
                 // Products that are not a Device are ignored, and any earlier manager is kept.
                 if (!(value is u_connectXpress.Device device)) return;
+                // Unhooks the earlier manager, so only the current one writes the file.
+                Dispose();
                 manager = device.GetManager<u_connectXpress.GattServerManager>(DispatcherQueue);
 
                 // Loading happens before the handler is attached, so assigning the loaded data

@@ -577,14 +577,28 @@ namespace s_center2.ui
 
 
         /// <summary>
-        /// A download failure is not caught here. Only failures from the install step are
+        /// A download failure is shown in a dialog. Only failures from the install step are
         /// swallowed.
         /// </summary>
         private async void ButtonUpgrade_OnClick(object sender, RoutedEventArgs e)
         {
             if (string.IsNullOrEmpty(latestUpdateLocation))
                 return;
-            var installer = await installationManager.DownloadUpdate(latestUpdateLocation);
+            string? installer;
+            try
+            {
+                installer = await installationManager.DownloadUpdate(latestUpdateLocation);
+            }
+            catch (Exception ex)
+            {
+                Dialog.ShowDialog(ButtonUpgrade, "Error", ex.Message);
+                return;
+            }
+            if (installer == null)
+            {
+                Dialog.ShowDialog(ButtonUpgrade, "Error", "Could not download the update");
+                return;
+            }
             try
             {
                 await installationManager.InstallUpdate(installer);

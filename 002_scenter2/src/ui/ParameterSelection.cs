@@ -45,11 +45,8 @@ namespace s_center2.ui
 
             // Steps back over the comma that ends the previous value.
             idx -= 1;
-            var prevIdx = IndexBefore(text, ',', idx);
-            if (prevIdx == -1)
-            {
-                prevIdx = IndexBefore(text, '=', idx);
-            }
+            // The nearer of ',' and '=' starts the value, so a key=value pair selects only its value.
+            var prevIdx = System.Math.Max(IndexBefore(text, ',', idx), IndexBefore(text, '=', idx));
             if (prevIdx == -1)
             {
                 return this;

@@ -27,7 +27,7 @@ public sealed partial class UserCommandsControl : UserControl, IWidgetContent
 	/// Marked read-only after loading, and its group names decide whether a selected group is
 	/// editable.
 	/// </summary>
-	private AtManual readonlyManual;
+	private AtManual readonlyManual = new AtManual();
 	private readonly AtManual editableManual = new AtManual();
 
 	public UserCommandsControl()
@@ -64,9 +64,9 @@ public sealed partial class UserCommandsControl : UserControl, IWidgetContent
 
 	public Windows.Foundation.Size DefaultSize => Windows.Foundation.Size.Empty;
 
-	public void SetReadonlyManual()
+	public async void SetReadonlyManual()
 	{
-		readonlyManual = Services.GetManualFor(Product as Device).Result;
+		readonlyManual = await Services.GetManualFor(Product as Device);
 		readonlyManual.SetReadonly();
 		UpdateManualList();
 	}

@@ -89,9 +89,11 @@ namespace s_center2.ui
             {
                 // Setting null clears all layouts instead of throwing, and the change event is
                 // raised even when the contents end up equal.
+                // Copied first, since value may be this workspace's own read-only view.
+                var copy = value?.ToList();
                 layouts.Clear();
-                if(value != null)
-                    layouts.AddRange(value);
+                if(copy != null)
+                    layouts.AddRange(copy);
                 OnPropertyChanged();
             }
         }

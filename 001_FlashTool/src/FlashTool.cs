@@ -15,6 +15,10 @@ namespace FlashTool
         /// Baud rates accepted for --baud. This list is separate from the probing lists in Run.
         /// </summary>
         private readonly int[] _baudrates = {9600, 19200, 38400, 57600, 115200, 230400, 460800, 921600, 3000000};
+        /// <summary>
+        /// Modules whose versions are checked before the write; without secure boot they read the container too.
+        /// </summary>
+        private static readonly List<string> _ninaW1Family = new List<string> { "NINA-ESP", "NINA-B2", "NINA-W1", "NINA-W13", "NINA-W15" };
         private const string StartupString = "+STARTUP"; // Seemed to be the most universal start "word"
         private TextWriter OutWriter { get; set; }
 
@@ -322,7 +326,7 @@ namespace FlashTool
                 }
             }
             else if (deviceName == "NINA-B1" || deviceName == "ANNA-B1" || (updateAllImages && (deviceName == "NINA-B3" || deviceName == "NINA-B4" || deviceName == "ANNA-B4")) ||
-                new List<string> { "NINA-ESP", "NINA-B2", "NINA-W1", "NINA-W13", "NINA-W15" }.Contains(deviceName))
+                _ninaW1Family.Contains(deviceName))
             {
                 // Without secure boot the JSON container still names the images. For NINA-B1/ANNA-B1
                 // the block above loaded it; for the other modules that read it below it loads here.
@@ -383,7 +387,7 @@ namespace FlashTool
             
             // For these modules, version and hardware compatibility are checked before any write.
             // A failed check only clears ret, so the main firmware write below is skipped.
-            if (new List<string> { "NINA-ESP", "NINA-B2", "NINA-W1", "NINA-W13", "NINA-W15" }.Contains(deviceName))
+            if (_ninaW1Family.Contains(deviceName))
             {
                 var connectivityFile = dat.getFileInformationbyLabel("ConnectivitySoftware");
                 var connectivityVersion = ExtractFirmwareVersion(connectivityFile.Version);

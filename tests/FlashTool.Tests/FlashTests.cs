@@ -14,6 +14,26 @@ public class FlashTests
 
     static (int code, string output) Run(params string[] args) => AtCommandTests.Run(args);
 
+    /// <summary>
+    /// FlashTool in its own process with the stand-in's preload library (stubs/module/dtr.c): the DTR lines,
+    /// and the bytes that a pseudo-terminal would drop when the port reopens at once after a command.
+    /// </summary>
+    static (int code, string output) RunPreloaded(params string[] args)
+    {
+        var library = Path.Combine(ModuleStandIn.RepoRoot, "stubs", "module", "dtr.so");
+        if (!File.Exists(library))
+            Process.Start("gcc", $"-shared -fPIC -o {library} {Path.ChangeExtension(library, ".c")} -ldl").WaitForExit();
+        var info = new ProcessStartInfo("dotnet") { RedirectStandardOutput = true, Environment = { ["LD_PRELOAD"] = library } };
+        info.ArgumentList.Add(Path.Combine(AppContext.BaseDirectory, "FlashTool.dll"));
+        foreach (var arg in args)
+            info.ArgumentList.Add(arg);
+
+        using var flashTool = Process.Start(info);
+        var output = flashTool.StandardOutput.ReadToEndAsync();
+        Assert.True(flashTool.WaitForExit(60000));
+        return (flashTool.ExitCode, output.Result);
+    }
+
     string Image(string name, int size)
     {
         var path = Path.Combine(dir, name);
@@ -243,7 +263,7 @@ public class FlashTests
             EnterBootLoader(module);
         var firmware = Image("firmware.bin", 20000);
 
-        var (code, _) = Run("--port=" + module.Tty, "--baud=" + baud, "--deviceName=NORA-W36", "--xmodemType=1k",
+        var (code, _) = RunPreloaded("--port=" + module.Tty, "--baud=" + baud, "--deviceName=NORA-W36", "--xmodemType=1k",
             "--flowControl=" + flowControl, firmware);
 
         Assert.Equal(0, code);
@@ -255,20 +275,11 @@ public class FlashTests
     public void DtrRestoreRestartsTheModuleBeforeTheCommands()
     {
         using var module = ModuleStandIn.Start(withTty: true);
-        var library = Path.Combine(ModuleStandIn.RepoRoot, "stubs", "module", "dtr.so");
-        if (!File.Exists(library))
-            Process.Start("gcc", $"-shared -fPIC -o {library} {Path.ChangeExtension(library, ".c")} -ldl").WaitForExit();
-        var info = new ProcessStartInfo("dotnet") { RedirectStandardOutput = true, Environment = { ["LD_PRELOAD"] = library } };
-        foreach (var arg in new[] { Path.Combine(AppContext.BaseDirectory, "FlashTool.dll"), "--port=" + module.Tty,
-                     "--dtrRestore=1", "--at=AT+GMR;AT+UWSCP=0,\"lab\";AT+UWSCP?" })
-            info.ArgumentList.Add(arg);
 
-        using var flashTool = Process.Start(info);
-        var output = flashTool.StandardOutput.ReadToEndAsync();
-        Assert.True(flashTool.WaitForExit(60000));
+        var (code, output) = RunPreloaded("--port=" + module.Tty, "--dtrRestore=1", "--at=AT+GMR;AT+UWSCP=0,\"lab\";AT+UWSCP?");
 
-        Assert.Equal(0, flashTool.ExitCode);
-        Assert.Matches("\\+STARTUP[\\s\\S]*AT\\+GMR[\\s\\S]*3\\.1\\.0-042[\\s\\S]*OK", output.Result);
-        Assert.Contains("+UWSCP:0,\"lab\"", output.Result);
+        Assert.Equal(0, code);
+        Assert.Matches("\\+STARTUP[\\s\\S]*AT\\+GMR[\\s\\S]*3\\.1\\.0-042[\\s\\S]*OK", output);
+        Assert.Contains("+UWSCP:0,\"lab\"", output);
     }
 }

@@ -304,6 +304,9 @@ namespace FlashTool
                 serialPort.Close();
             }
 
+            // These modules take the SoftDevice image from the container before the firmware.
+            bool softDeviceUpdate = (deviceName == "NINA-B3" || deviceName == "NINA-B4" || deviceName == "ANNA-B4") && updateAllImages;
+
             // In secure boot, the firmware file becomes the connectivity image named in the JSON
             // container, with its signature read from a file in the same directory.
             if (secureBootEnabled)
@@ -325,8 +328,7 @@ namespace FlashTool
                     inf.signatureString = streamReader.ReadToEnd();
                 }
             }
-            else if (deviceName == "NINA-B1" || deviceName == "ANNA-B1" || (updateAllImages && (deviceName == "NINA-B3" || deviceName == "NINA-B4" || deviceName == "ANNA-B4")) ||
-                _ninaW1Family.Contains(deviceName))
+            else if (deviceName == "NINA-B1" || deviceName == "ANNA-B1" || softDeviceUpdate || _ninaW1Family.Contains(deviceName))
             {
                 // Without secure boot the JSON container still names the images. For NINA-B1/ANNA-B1
                 // the block above loaded it; for the other modules that read it below it loads here.
@@ -343,7 +345,7 @@ namespace FlashTool
                 inf = new FlashLoader.fWInformation(false, baud);
             }
 
-            if( ((deviceName == "NINA-B3" ||deviceName == "NINA-B4" || deviceName == "ANNA-B4") && updateAllImages ) )
+            if( softDeviceUpdate )
             {
                 FlashLoader.fWInformation infSoftdevice = new FlashLoader.fWInformation(true, baud);
 

@@ -24,8 +24,7 @@ namespace FlashTool
 
         public static int Main(string[] args)
         {
-            var ut = new FlashTool(Console.Out);
-            return ut.Run(args);
+            return new FlashTool(Console.Out).Run(args);
         }
 
         public FlashTool(TextWriter outWriter)
@@ -40,10 +39,10 @@ namespace FlashTool
         /// </summary>
         public int Run(string[] args)
         {
-            int progress = 0;
-            var fireWare = new FlashLoader();
+            int hideProgress = 0;
+            var flashLoader = new FlashLoader();
 
-            SecureBootContainer dat = null;
+            SecureBootContainer container = null;
 
             bool ret = true;
             string searchPath = "";
@@ -64,7 +63,7 @@ namespace FlashTool
             var deviceName = CommandLineParser.Instance.OptAsString("--deviceName");
             var secureBootEnabledString = CommandLineParser.Instance.OptAsString("--secureBootEnabled");
             // A value of 1 suppresses progress output; any other number keeps it.
-            progress = CommandLineParser.Instance.OptAsInt("--hideProgress");
+            hideProgress = CommandLineParser.Instance.OptAsInt("--hideProgress");
             var updateAllImagesString = CommandLineParser.Instance.OptAsString("--updateAllImages");
             int flowControl = CommandLineParser.Instance.OptAsInt("--flowControl");
             xmodemType = CommandLineParser.Instance.OptAsString("--xmodemType");
@@ -230,8 +229,8 @@ namespace FlashTool
 
                     OutWriter.WriteLine("Updating Firmware.");
 
-                    progressDelegate showProgress = progress != 1 ? new progressDelegate(ShowProgress) : null;
-                    ret = fireWare.updateNora(serialPort, filename, showProgress, xmodemType);
+                    progressDelegate showProgress = hideProgress != 1 ? new progressDelegate(ShowProgress) : null;
+                    ret = flashLoader.updateNora(serialPort, filename, showProgress, xmodemType);
                 }
                 catch
                 {
@@ -274,8 +273,8 @@ namespace FlashTool
                 baud = SetBootBaud(serialPort, baud);
                 Thread.Sleep(1000);
 
-                dat = new SecureBootContainer(filename);
-                FileInformation SoftDevice = dat.getFileInformationbyLabel("SoftDevice");
+                container = new SecureBootContainer(filename);
+                FileInformation SoftDevice = container.getFileInformationbyLabel("SoftDevice");
                 searchPath = Path.GetDirectoryName(Path.GetFullPath(filename)) + Path.DirectorySeparatorChar;
                 string FilenameSoftDevice = searchPath + SoftDevice.File;
 
@@ -284,7 +283,7 @@ namespace FlashTool
                 infDevice.address = SoftDevice.Address;
 
                 OutWriter.WriteLine("Updating SoftDevice.");
-                fireWare.updateBinaryBlob(serialPort, FilenameSoftDevice, infDevice, ShowProgress);
+                flashLoader.updateBinaryBlob(serialPort, FilenameSoftDevice, infDevice, ShowProgress);
 
                 OutWriter.WriteLine("Verifying SoftDevice CRC");
                 // A result of 0 means the check failed at both the current rate and 115200; a rate
@@ -311,9 +310,9 @@ namespace FlashTool
             // container, with its signature read from a file in the same directory.
             if (secureBootEnabled)
             {
-                dat = new SecureBootContainer(filename);
+                container = new SecureBootContainer(filename);
 
-                FileInformation Connectivity = dat.getFileInformationbyLabel("ConnectivitySoftware");
+                FileInformation Connectivity = container.getFileInformationbyLabel("ConnectivitySoftware");
                 inf = new FlashLoader.fWInformation(true, baud);
                 inf.size = Connectivity.Size;
                 inf.id = Connectivity.Id;
@@ -332,8 +331,8 @@ namespace FlashTool
             {
                 // Without secure boot the JSON container still names the images. For NINA-B1/ANNA-B1
                 // the block above loaded it; for the other modules that read it below it loads here.
-                dat = dat ?? new SecureBootContainer(filename);
-                FileInformation Connectivity = dat.getFileInformationbyLabel("ConnectivitySoftware");
+                container = container ?? new SecureBootContainer(filename);
+                FileInformation Connectivity = container.getFileInformationbyLabel("ConnectivitySoftware");
                 searchPath = Path.GetDirectoryName(Path.GetFullPath(filename)) + Path.DirectorySeparatorChar;
                 filename = searchPath + Connectivity.File;
                 inf = new FlashLoader.fWInformation(false, baud);
@@ -349,8 +348,8 @@ namespace FlashTool
             {
                 FlashLoader.fWInformation infSoftdevice = new FlashLoader.fWInformation(true, baud);
 
-                // dat was loaded by the secure-boot branch or the container branch above.
-                FileInformation softDevice = dat.getFileInformationbyLabel("SoftDevice");
+                // container was loaded by the secure-boot branch or the container branch above.
+                FileInformation softDevice = container.getFileInformationbyLabel("SoftDevice");
 
                 infSoftdevice.address = softDevice.Address;
                 infSoftdevice.fwName = softDevice.File;
@@ -378,7 +377,7 @@ namespace FlashTool
                 if (ret)
                 {
                     OutWriter.WriteLine("Updating SoftDevice.");
-                    ret = (progress == 1) ? fireWare.upgrade(serialPort, needsBootUpgrade, filenameSoftDevice, infSoftdevice, null) : fireWare.upgrade(serialPort, needsBootUpgrade, filenameSoftDevice, infSoftdevice, ShowProgress);
+                    ret = (hideProgress == 1) ? flashLoader.upgrade(serialPort, needsBootUpgrade, filenameSoftDevice, infSoftdevice, null) : flashLoader.upgrade(serialPort, needsBootUpgrade, filenameSoftDevice, infSoftdevice, ShowProgress);
                 }
                 else
                 {
@@ -391,7 +390,7 @@ namespace FlashTool
             // A failed check only clears ret, so the main firmware write below is skipped.
             if (_ninaW1Family.Contains(deviceName))
             {
-                var connectivityFile = dat.getFileInformationbyLabel("ConnectivitySoftware");
+                var connectivityFile = container.getFileInformationbyLabel("ConnectivitySoftware");
                 var connectivityVersion = ExtractFirmwareVersion(connectivityFile.Version);
                 FirmwareVersion deviceVersion = null;
                 int hardwareVersion = -1;
@@ -423,7 +422,7 @@ namespace FlashTool
                     ret = false;
                     OutWriter.WriteLine("Can not mix pre-release and release firmware for Espressif modules.");
                 }
-                var partitionTableFile = dat.getFileInformationbyLabel("PartitionTable");
+                var partitionTableFile = container.getFileInformationbyLabel("PartitionTable");
                 // The partition table is written only when every check passed, the module is in
                 // boot mode, and all images were requested.
                 if (ret && needsBootUpgrade && updateAllImages && "PartitionTable".Equals(partitionTableFile.Label))
@@ -434,13 +433,13 @@ namespace FlashTool
                     string filenamePartitionTable = searchPath + partitionTableFile.File;
                     OutWriter.WriteLine("Writing partition table.");
                     serialPort.Open();
-                    if (progress == 1)
+                    if (hideProgress == 1)
                     {
-                        ret = fireWare.updateBinaryBlob(serialPort, filenamePartitionTable, infPartitionTable, null);
+                        ret = flashLoader.updateBinaryBlob(serialPort, filenamePartitionTable, infPartitionTable, null);
                     }
                     else
                     {
-                        ret = fireWare.updateBinaryBlob(serialPort, filenamePartitionTable, infPartitionTable, ShowProgress);
+                        ret = flashLoader.updateBinaryBlob(serialPort, filenamePartitionTable, infPartitionTable, ShowProgress);
                     }
                     serialPort.Close();
                 }
@@ -452,7 +451,7 @@ namespace FlashTool
                 Thread.Sleep(500);
                 try
                 {
-                    ret = (progress == 1) ? fireWare.upgrade(serialPort, needsBootUpgrade, filename, inf, null) : fireWare.upgrade(serialPort, needsBootUpgrade, filename, inf, ShowProgress);
+                    ret = (hideProgress == 1) ? flashLoader.upgrade(serialPort, needsBootUpgrade, filename, inf, null) : flashLoader.upgrade(serialPort, needsBootUpgrade, filename, inf, ShowProgress);
                 }
                 catch
                 {
@@ -732,8 +731,8 @@ namespace FlashTool
             OutWriter.WriteLine("Entering Boot loader and disabling watchdog timer.");
             // The module reconnects at the given baud rate with no flow control, and the host port
             // follows it.
-            string reConEnterBoot = string.Format("AT+UFWUPD=1,{0}\r", baud);
-            port.Write(reConEnterBoot);
+            string enterBootCommand = string.Format("AT+UFWUPD=1,{0}\r", baud);
+            port.Write(enterBootCommand);
             Thread.Sleep(200);
             port.Close();
             port.BaudRate = baud;
@@ -828,12 +827,12 @@ namespace FlashTool
             }
         }
 
-        private static int ExtractHardwareVersion(string atCommand) {
+        private static int ExtractHardwareVersion(string reply) {
             int hardwareVersion;
             try {
                 // Reads the second non-empty line of the reply, takes its third '-'-separated
                 // field and parses that field's first two characters. Any mismatch gives -1.
-                hardwareVersion = int.Parse(atCommand.Split(new[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries)[1].Split('-')[2].Remove(2));
+                hardwareVersion = int.Parse(reply.Split(new[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries)[1].Split('-')[2].Remove(2));
             } catch {
                 hardwareVersion = -1;
             }

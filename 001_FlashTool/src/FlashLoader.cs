@@ -147,19 +147,19 @@ namespace FlashTool
       {
         // A "0x" prefix is checked on size only, and then stripped from id as well, so both
         // strings must use the same format.
-        var str = fwInfo.size;
-        var adr = fwInfo.id;
+        var sizeText = fwInfo.size;
+        var idText = fwInfo.id;
 
         if (fwInfo.size.Contains("0x"))
         {
-          str = fwInfo.size.Substring(2);
-          adr = fwInfo.id.Substring(2);
+          sizeText = fwInfo.size.Substring(2);
+          idText = fwInfo.id.Substring(2);
         }
 
         // Throws FormatException on empty or non-hex text; this happens before the try block, so
         // the exception reaches the caller.
-        psize = Convert.ToInt32(str, 16);
-        pid = Convert.ToInt32(adr, 16);
+        psize = Convert.ToInt32(sizeText, 16);
+        pid = Convert.ToInt32(idText, 16);
       }
 
       try
@@ -262,18 +262,18 @@ namespace FlashTool
       // comes.
       var received = port.ReadByte();
       // 67 is ASCII 'C', which an XMODEM-CRC receiver sends to request the start.
-      const byte XModem = 67;
+      const byte StartCharacter = 67;
 
       // Up to five more tries about 500 ms apart; stale bytes are discarded between tries so a
       // late 'C' is not mistaken for old data.
-      for (var i = 0; i < 5 && received != XModem; i++)
+      for (var i = 0; i < 5 && received != StartCharacter; i++)
       {
         Thread.Sleep(500);
         port.DiscardInBuffer();
         received = port.ReadByte();
       }
 
-      if (received != XModem)
+      if (received != StartCharacter)
       {
         throw new Exception("No xmodem start character 'C' received from device");
       }

@@ -66,7 +66,7 @@ namespace FlashTool
     /// <summary>
     /// Maximum number of bytes in a frame
     /// </summary>
-    public readonly int BLOCK_LEN = 128 + 3 + 2;
+    public readonly int BLOCK_LEN = 128 + headerLen + crcLen;
 
     /// <summary>
     /// Maximum naks allowed  
@@ -115,7 +115,7 @@ namespace FlashTool
       }
 
       // The CRC always covers the full MAX_DATA_LEN payload area, including padding.
-      var crc = calCrc(block, 3, MAX_DATA_LEN);
+      var crc = calCrc(block, headerLen, MAX_DATA_LEN);
       block[BLOCK_LEN-2] = (byte)((crc >> 8) & 0xFF);
       block[BLOCK_LEN-1] = (byte) (crc & 0xFF);
 
@@ -137,7 +137,7 @@ namespace FlashTool
       bool retry = false;
       bool result = false;
       byte[] block;
-      var remoteInputstream = new BufferedStream(inputStream);
+      var bufferedInput = new BufferedStream(inputStream);
       var data = new byte[MAX_DATA_LEN];
       var nbrofNaks = NBR_NAKS;
 
@@ -147,12 +147,12 @@ namespace FlashTool
         {
           // A short read marks the last block. The tail of data keeps bytes from the previous
           // block, and those are sent as padding.
-          byteCnt = remoteInputstream.Read(data, 0, MAX_DATA_LEN);
+          byteCnt = bufferedInput.Read(data, 0, MAX_DATA_LEN);
           if (progress != null)
           {
             // Called with the total length and current position after each new read, never on
             // retries.
-            progress(remoteInputstream.Length, remoteInputstream.Position);
+            progress(bufferedInput.Length, bufferedInput.Position);
           }
 
           blockCounter++;
@@ -185,7 +185,7 @@ namespace FlashTool
             nbrofNaks = NBR_NAKS;
             retry = false;
             // The block that reaches the end of the file, short or full, is followed by EOT.
-            if (byteCnt < MAX_DATA_LEN || remoteInputstream.Position == remoteInputstream.Length)
+            if (byteCnt < MAX_DATA_LEN || bufferedInput.Position == bufferedInput.Length)
             {
               byte[] eot = new byte[1] { EOT };
               stream.Write(eot, 0, 1);
@@ -222,9 +222,9 @@ namespace FlashTool
           break;
         }
       }
-      while (retry || (byteCnt == MAX_DATA_LEN && remoteInputstream.Position < remoteInputstream.Length));
+      while (retry || (byteCnt == MAX_DATA_LEN && bufferedInput.Position < bufferedInput.Length));
 
-      remoteInputstream.Close();
+      bufferedInput.Close();
       return result;
     }
 
@@ -256,7 +256,7 @@ namespace FlashTool
         }
       }
 
-      return (ushort)(crc & 0xFFFF);
+      return crc;
     }
   }
 }

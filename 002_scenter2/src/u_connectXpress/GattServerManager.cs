@@ -379,15 +379,15 @@ namespace s_center2.u_connectXpress
             if (response.Name == ReadRequest)
             {
                 var value = GetValue(response[1].ToInt(0));
-                var check
+                var replyCommand
                     = value is not null
                     ? ReadRespond
                     : ReadError;
-                var params2
+                var replyValue
                     = value is not null
                     ? AtValue.From(value.Value)
                     : AtValue.From("80");
-                Device.Command(new(check, response[0], params2));
+                Device.Command(new(replyCommand, response[0], replyValue));
             }
 
             // Write requests: store the value or the subscription, and respond where required

@@ -57,34 +57,34 @@ namespace s_center2.u_connectXpress
                     return "Open";
                 }
 
-                List<string> temp = new List<string>();
+                List<string> names = new List<string>();
 
                 if ((AuthenticationSuites & AuthenticationSuite.SharedSecret) != 0)
                 {
-                    temp.Add("shared secret");
+                    names.Add("shared secret");
                 }
                 if ((AuthenticationSuites & AuthenticationSuite.PreSharedKey) != 0)
                 {
-                    temp.Add("PSK");
+                    names.Add("PSK");
                 }
                 if ((AuthenticationSuites & AuthenticationSuite.Ieee8021XEapUnspecified) != 0)
                 {
-                    temp.Add("EAP");
+                    names.Add("EAP");
                 }
                 if ((AuthenticationSuites & AuthenticationSuite.Wpa) != 0)
                 {
-                    temp.Add("WPA");
+                    names.Add("WPA");
                 }
                 if ((AuthenticationSuites & AuthenticationSuite.Wpa2) != 0)
                 {
-                    temp.Add("WPA2");
+                    names.Add("WPA2");
                 }
                 if ((AuthenticationSuites & AuthenticationSuite.Wpa3) != 0)
                 {
-                    temp.Add("WPA3");
+                    names.Add("WPA3");
                 }
 
-                return string.Join(", ", temp);
+                return string.Join(", ", names);
             }
         }
 
@@ -105,26 +105,26 @@ namespace s_center2.u_connectXpress
         /// </summary>
         private static string CipherString(int cipher)
         {
-            List<string> temp = new List<string>();
+            List<string> names = new List<string>();
 
             if ((cipher & 0x01) != 0)
             {
-                temp.Add("WEP64");
+                names.Add("WEP64");
             }
             if ((cipher & 0x02) != 0)
             {
-                temp.Add("WEP128");
+                names.Add("WEP128");
             }
             if ((cipher & 0x04) != 0)
             {
-                temp.Add("TKIP");
+                names.Add("TKIP");
             }
             if ((cipher & 0x08) != 0)
             {
-                temp.Add("AES/CCMP");
+                names.Add("AES/CCMP");
             }
 
-            return string.Join(", ", temp);
+            return string.Join(", ", names);
         }
 
 

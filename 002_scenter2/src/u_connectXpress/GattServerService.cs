@@ -17,7 +17,7 @@ namespace s_center2.u_connectXpress
 		public GattServerService()
 		{
 			Characteristics = new ObservableCollection<GattServerCharacteristic>();
-			Characteristics.CollectionChanged += Characteristics_OnCollectionChanged!;
+			Characteristics.CollectionChanged += Characteristics_OnCollectionChanged;
 			Descriptors = new ObservableCollection<GattServerDescriptor>();
 			NotActive = true;
 		}
@@ -72,7 +72,7 @@ namespace s_center2.u_connectXpress
 				c.Service = this;
 				c.Descriptors.CollectionChanged +=
 					Descriptors_OnCollectionChanged;
-				c.PropertyChanged += Characteristic_OnPropertyChanged!;
+				c.PropertyChanged += Characteristic_OnPropertyChanged;
 			}
 
 			// Remove and Replace both carry OldItems, so the same unhooking covers either case.

@@ -155,7 +155,7 @@ namespace s_center2.u_connectXpress
                     service.Description = KnownUuids?.NameOfService(service.Uuid);
                     // Field 1 is used both as the service handle and as the key later passed back
                     // in the characteristic discovery command.
-                    service.AssignHandle(line[1].ToInt(-1));
+                    service.AssignHandle(line[1].ToInt(GattEntry.UnassignedHandle));
                     Services.Add(service);
                 }
             }
@@ -173,7 +173,7 @@ namespace s_center2.u_connectXpress
                     {
                         Uuid = line[4].ToUnquotedString()
                     };
-                    var handle = line[3].ToInt(-1);
+                    var handle = line[3].ToInt(GattEntry.UnassignedHandle);
                     serverCharacteristic.Description = KnownUuids?.NameOfCharacteristic(serverCharacteristic.Uuid);
                     serverCharacteristic.AssignHandle(handle);
                     serverCharacteristic.SetAllProperties(line[2].ToFlags());
@@ -205,7 +205,7 @@ namespace s_center2.u_connectXpress
                 {
                     var descriptor = new GattServerDescriptor { Uuid = line[3].ToUnquotedString() };
                     descriptor.Description = KnownUuids?.NameOfDescriptor(descriptor.Uuid);
-                    descriptor.AssignHandle(line[2].ToInt(-1));
+                    descriptor.AssignHandle(line[2].ToInt(GattEntry.UnassignedHandle));
                     characteristic.Descriptors.Add(descriptor);
                 }
             }

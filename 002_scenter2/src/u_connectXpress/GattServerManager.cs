@@ -277,21 +277,21 @@ namespace s_center2.u_connectXpress
                 // Locates the service by UUID, or creates one so commands typed by hand also
                 // appear in the current profile.
                 definingService = GetOrCreateService(command[0].ToString());
-                definingService.AssignHandle(response[0][0].ToInt(-1));
+                definingService.AssignHandle(response[0][0].ToInt(GattEntry.UnassignedHandle));
             }
             else if ((command.Matches(DefineCharacteristic) || command.Matches(DefineHostControlledCharacteristic))
                      && response.Status == AtStatus.Ok && definingService != null)
             {
                 definingCharacteristic = GetOrCreateCharacteristic(command);
-                definingCharacteristic.AssignHandle(response[0][0].ToInt(-1));
+                definingCharacteristic.AssignHandle(response[0][0].ToInt(GattEntry.UnassignedHandle));
                 // The second response field is the CCCD handle; -1 when none is returned.
-                definingCharacteristic.AssignCccd(response[0][1].ToInt(-1));
+                definingCharacteristic.AssignCccd(response[0][1].ToInt(GattEntry.UnassignedHandle));
             }
             else if (command.Matches(DefineDescriptor) &&
                      response.Status == AtStatus.Ok && definingCharacteristic != null)
             {
                 var descriptor = GetOrCreateDescriptor(command);
-                descriptor.AssignHandle(response[0][0].ToInt(-1));
+                descriptor.AssignHandle(response[0][0].ToInt(GattEntry.UnassignedHandle));
             }
             else if (command.Matches(ActivateService)
                 && response.Status == AtStatus.Ok && definingService != null)

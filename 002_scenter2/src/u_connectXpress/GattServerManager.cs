@@ -277,21 +277,21 @@ namespace s_center2.u_connectXpress
                 // Locates the service by UUID, or creates one so commands typed by hand also
                 // appear in the current profile.
                 definingService = GetOrCreateService(command[0].ToString());
-                definingService.AssignHandle(response[0][0].ToInt(-1));
+                definingService.AssignHandle(response[0][0].ToInt(GattEntry.UnassignedHandle));
             }
             else if ((command.Matches(DefineCharacteristic) || command.Matches(DefineHostControlledCharacteristic))
                      && response.Status == AtStatus.Ok && definingService != null)
             {
                 definingCharacteristic = GetOrCreateCharacteristic(command);
-                definingCharacteristic.AssignHandle(response[0][0].ToInt(-1));
+                definingCharacteristic.AssignHandle(response[0][0].ToInt(GattEntry.UnassignedHandle));
                 // The second response field is the CCCD handle; -1 when none is returned.
-                definingCharacteristic.AssignCccd(response[0][1].ToInt(-1));
+                definingCharacteristic.AssignCccd(response[0][1].ToInt(GattEntry.UnassignedHandle));
             }
             else if (command.Matches(DefineDescriptor) &&
                      response.Status == AtStatus.Ok && definingCharacteristic != null)
             {
                 var descriptor = GetOrCreateDescriptor(command);
-                descriptor.AssignHandle(response[0][0].ToInt(-1));
+                descriptor.AssignHandle(response[0][0].ToInt(GattEntry.UnassignedHandle));
             }
             else if (command.Matches(ActivateService)
                 && response.Status == AtStatus.Ok && definingService != null)
@@ -379,15 +379,15 @@ namespace s_center2.u_connectXpress
             if (response.Name == ReadRequest)
             {
                 var value = GetValue(response[1].ToInt(0));
-                var check
+                var replyCommand
                     = value is not null
                     ? ReadRespond
                     : ReadError;
-                var params2
+                var replyValue
                     = value is not null
                     ? AtValue.From(value.Value)
                     : AtValue.From("80");
-                Device.Command(new(check, response[0], params2));
+                Device.Command(new(replyCommand, response[0], replyValue));
             }
 
             // Write requests: store the value or the subscription, and respond where required

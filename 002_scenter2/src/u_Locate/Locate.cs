@@ -304,8 +304,7 @@ namespace s_center2.u_Locate
                 using (HttpClient httpClient = new HttpClient())
                 {
                     var httResponse = await httpClient.SendAsync(request);
-                    bool isSuccessful = httResponse.IsSuccessStatusCode;
-                    return isSuccessful;
+                    return httResponse.IsSuccessStatusCode;
                 }
             }
             catch

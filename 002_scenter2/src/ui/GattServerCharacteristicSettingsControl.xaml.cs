@@ -29,7 +29,7 @@ namespace s_center2.ui
 
             // Items are added in code, so index n holds the text n (index 0, "0", is not sent). The
             // XAML binds MaxLength to the SelectedIndex.
-            for (int i = 0; i <= 244; i++)
+            for (int i = 0; i <= GattServerCharacteristic.MaximumMaxLength; i++)
             {
                 this.ComboBoxMaxLength.Items.Add(i.ToString());
             }

@@ -13,7 +13,7 @@ namespace s_center2.ui
 
             this.InitializeComponent();
             // Index n holds the text n, as the XAML binds MaxLength to the SelectedIndex; 0 is not sent.
-            for (int i = 0; i <= 23; i++)
+            for (int i = 0; i <= s_center2.u_connectXpress.GattServerDescriptor.MaximumMaxLength; i++)
             {
                 ComboBoxMaxLength.Items.Add(i.ToString());
             }

@@ -49,11 +49,11 @@ namespace s_center2.ui {
             foreach (var link in manager!.Links) {
                 var linkButton = new Button {
                     Tag = "\uE721",
-                    Content = link.Item1
+                    Content = link.type
                 };
                 if (Application.Current.Resources["PillButtonNoBorder"] is Style style && style.TargetType == typeof(Button))
                     linkButton.Style = style;
-                linkButton.Click += (_, _) => { Services!.Browser!.Visit(link.Item2); };
+                linkButton.Click += (_, _) => { Services!.Browser!.Visit(link.url); };
                 Links.Children.Add(linkButton);
             }
         }

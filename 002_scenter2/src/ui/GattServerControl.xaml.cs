@@ -172,8 +172,8 @@ namespace s_center2.ui
         {
             // Root walks up from the clicked button to its list row, whose Content is the
             // GattServerService bound by the item template.
-            var button = (sender as Button).Root<DetailListViewItem>();
-            if (button.Content is GattServerService service && service.NotActive) manager.Activate(service);
+            var row = (sender as Button).Root<DetailListViewItem>();
+            if (row.Content is GattServerService service && service.NotActive) manager.Activate(service);
         }
 
         private void ButtonRunAll_OnClick(object sender, RoutedEventArgs e)

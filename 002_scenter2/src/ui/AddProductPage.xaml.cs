@@ -190,7 +190,7 @@ namespace s_center2.ui
         private Locate GenerateLocate(string address = null, string hostname = null)
         {
             string host = string.Empty;
-            string hostname2 = string.Empty;
+            string locateHostname = string.Empty;
             int port = 8000;
 
             // The text boxes are used only in manual mode; otherwise the address and hostname come
@@ -202,10 +202,10 @@ namespace s_center2.ui
                 // kept. If none is found, host becomes empty rather than the call failing.
                 if (TextBoxHost.Text.EndsWith(".local"))
                 {
-                    hostname2 = TextBoxHost.Text;
+                    locateHostname = TextBoxHost.Text;
                     try
                     {
-                        host = Dns.GetHostEntry(hostname2)
+                        host = Dns.GetHostEntry(locateHostname)
                             .AddressList.FirstOrDefault(a => a.AddressFamily == AddressFamily.InterNetwork)?
                             .ToString() ?? string.Empty;
                     }
@@ -224,10 +224,10 @@ namespace s_center2.ui
             else
             {
                 host = address;
-                hostname2 = hostname;
+                locateHostname = hostname;
             }
 
-            return new(host, port, hostname2, true);
+            return new(host, port, locateHostname, true);
         }
 
         private Device GenerateDevice()

@@ -27,14 +27,14 @@ public sealed partial class GattClientControl : UserControl, IWidgetContent, IDi
     public GattClientControl()
     {
         InitializeComponent();
-        Loaded += GattClientManager_OnLoaded;
+        Loaded += OnLoaded;
     }
 
     /// <summary>
     /// Loads the known UUIDs (answered from bundled files by the App's overrides) once per manager,
     /// so discovered services and characteristics get their names.
     /// </summary>
-    private async void GattClientManager_OnLoaded(object sender, RoutedEventArgs e)
+    private async void OnLoaded(object sender, RoutedEventArgs e)
     {
         if (manager == null) return;
         manager.KnownUuids ??= GattUuidCollection.LoadFrom(

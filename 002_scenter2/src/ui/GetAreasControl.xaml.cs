@@ -267,12 +267,12 @@ namespace s_center2.ui
         {
             this.DispatcherQueue.TryEnqueue(() =>
             {
-                var existingEmptyAreaWithSameName = this.Areas.Where(x => x.area_id == deleted);
-                if (!existingEmptyAreaWithSameName.Any() || existingEmptyAreaWithSameName.FirstOrDefault().IsEdit == true)
+                var deletedAreas = this.Areas.Where(x => x.area_id == deleted);
+                if (!deletedAreas.Any() || deletedAreas.FirstOrDefault().IsEdit == true)
                 {
                     return;
                 }
-                this.Areas.Remove(existingEmptyAreaWithSameName.FirstOrDefault());
+                this.Areas.Remove(deletedAreas.FirstOrDefault());
             });
         }
 

@@ -402,10 +402,10 @@ namespace s_center2.ui
             {
                 // Falls back to the id shown in the AreaId box when the object has none.
                 context.area_id = context.area_id ?? areaID.Text;
-                (bool secuccess, string titles, string messages) = await locate.UpdateArea(context, "/areas/");
-                if (!secuccess)
+                (bool success, string title, string message) = await locate.UpdateArea(context, "/areas/");
+                if (!success)
                 {
-                    Dialog.ShowDialog(this, "Error", $"{titles} : {messages}");
+                    Dialog.ShowDialog(this, "Error", $"{title} : {message}");
                 }
             }
         }
@@ -467,22 +467,22 @@ namespace s_center2.ui
                 Dialog.ShowDialog(this, "Error", "Could not establish connection");
                 return;
             }
-            (List<Area> susccessAreasList, bool successAreas, string titleAreas, string messageAreas)
+            (List<Area> areasList, bool successAreas, string titleAreas, string messageAreas)
                 = await locate.GetAreasToList("/areas");
             if (!successAreas)
             {
                 Dialog.ShowDialog(this, "Error", $"{titleAreas} : {messageAreas}");
                 return;
             }
-            areas = susccessAreasList.ToList();
+            areas = areasList.ToList();
             Areas = new ObservableCollection<Area>(areas);
             // ItemsSource is assigned directly because the one-time x:Bind on the ListView does
             // not follow a replaced collection.
             ListOfAreas.ItemsSource = Areas;
 
-            (List<Anchor> susccessAnchorsList, bool successAnchors, string titleAnchors, string messageAnchors)
+            (List<Anchor> anchorsList, bool successAnchors, string titleAnchors, string messageAnchors)
                 = await locate.GetAnchorsToList("/anchors");
-            anchors = susccessAnchorsList.ToList();
+            anchors = anchorsList.ToList();
             Anchors = new ObservableCollection<Anchor>(anchors);
         }
 

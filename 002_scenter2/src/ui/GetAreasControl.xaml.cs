@@ -101,7 +101,7 @@ namespace s_center2.ui
             return (product as Locate) != null;
         }
 
-        private Area Area()
+        private Area DraftArea()
         {
             // Builds an unsaved draft. IsNew makes Save post it rather than update it, and makes
             // Cancel and Delete remove it locally. IsEdit makes OnMqttAreaDelete ignore it and
@@ -307,7 +307,7 @@ namespace s_center2.ui
                 return;
             }
 
-            Area area = this.Area();
+            Area area = this.DraftArea();
             AddArea(area);
             OnAddClick(area);
             // The ListView's template root is a Border holding its ScrollViewer.

@@ -589,8 +589,7 @@ namespace s_center2.ui
         /// </summary>
         private void ListOfAreas_ItemClick(object sender, ItemClickEventArgs e)
         {
-            object clicked = e.ClickedItem;
-            Area selectedArea = clicked as Area;
+            Area selectedArea = e.ClickedItem as Area;
 
             if (selectedArea == null)
             {

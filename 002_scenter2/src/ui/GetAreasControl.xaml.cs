@@ -635,7 +635,7 @@ namespace s_center2.ui
                 selectedArea.IsSelected = true;
                 foreach (ListViewItem item in this.ListOfAreas.ItemsPanelRoot.Children.OfType<ListViewItem>().ToList())
                 {
-                    ContentControl contentControl = (ContentControl)item;
+                    ContentControl contentControl = item;
                     Expander expander = (Expander)contentControl.ContentTemplateRoot;
                     expander.IsExpanded = false;
                     var content = contentControl.Content;

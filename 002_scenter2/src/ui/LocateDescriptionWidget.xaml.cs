@@ -54,7 +54,7 @@ namespace s_center2.ui
 
         private void OpenWidget(string content)
         {
-            Services.AddWidget("" + content, locate);
+            Services.AddWidget(content, locate);
         }
     }
 }

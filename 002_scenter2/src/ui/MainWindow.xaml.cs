@@ -330,16 +330,16 @@ namespace s_center2.ui
                     devicePanel.ShowMenu += WidgetMenu;
                     DeviceControlList.Children.Add(devicePanel);
                 }
-                else if (product is Locate device_Locate)
+                else if (product is Locate locate)
                 {
-                    var devicepanel_Locate = new LocateConnectControl(device_Locate)
+                    var locatePanel = new LocateConnectControl(locate)
                     {
                         Services = this,
-                        IsNew = device_Locate.IsNewProduct
+                        IsNew = locate.IsNewProduct
                     };
-                    devicepanel_Locate.Remove += LocateConnectControl_Remove;
-                    devicepanel_Locate.ShowMenu += WidgetMenu;
-                    DeviceControlList.Children.Add(devicepanel_Locate);
+                    locatePanel.Remove += LocateConnectControl_Remove;
+                    locatePanel.ShowMenu += WidgetMenu;
+                    DeviceControlList.Children.Add(locatePanel);
                 }
             }
             ProductSelector.SetProductList(currentWorkSpace.Products);

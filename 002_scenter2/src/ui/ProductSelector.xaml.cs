@@ -41,10 +41,10 @@ public sealed partial class ProductSelector : UserControl, INotifyPropertyChange
         // Remove all of the listeners we added
         foreach (IProduct product in productList)
         {
-            Device? nDevice = product as Device;
-            if (nDevice != null)
+            Device? device = product as Device;
+            if (device != null)
             {
-                nDevice.StateChange -= Device_OnStateChange;
+                device.StateChange -= Device_OnStateChange;
             }
             else
             {
@@ -70,11 +70,11 @@ public sealed partial class ProductSelector : UserControl, INotifyPropertyChange
         foreach (IProduct product in products)
         {
             bool visible = false;
-            Device? nDevice = product as Device;
-            if (nDevice != null)
+            Device? device = product as Device;
+            if (device != null)
             {
-                nDevice.StateChange += Device_OnStateChange;
-                visible = nDevice.State() == Device.States.Open;
+                device.StateChange += Device_OnStateChange;
+                visible = device.State() == Device.States.Open;
             }
             else
             {
@@ -132,10 +132,10 @@ public sealed partial class ProductSelector : UserControl, INotifyPropertyChange
     {
         int visCount = 0;
 
-        foreach (IProduct block in productList)
+        foreach (IProduct product in productList)
         {
-            if (!(block is Device device && device.State() == Device.States.Open) &&
-                !(block is Locate locate && locate.State() == Locate.States.Open))
+            if (!(product is Device device && device.State() == Device.States.Open) &&
+                !(product is Locate locate && locate.State() == Locate.States.Open))
             {
                 continue;
             }
@@ -182,15 +182,15 @@ public sealed partial class ProductSelector : UserControl, INotifyPropertyChange
         }
         else if (SelectedProduct == check && !visible)
         {
-            foreach (IProduct block in productList)
+            foreach (IProduct product in productList)
             {
-                if (!(block is Device device && device.State() == Device.States.Open) &&
-                    !(block is Locate locate && locate.State() == Locate.States.Open))
+                if (!(product is Device device && device.State() == Device.States.Open) &&
+                    !(product is Locate locate && locate.State() == Locate.States.Open))
                 {
                     continue;
                 }
 
-                SelectProduct(block);
+                SelectProduct(product);
                 return;
             }
 

@@ -101,7 +101,7 @@ namespace s_center2.ui
             return (product as Locate) != null;
         }
 
-        private Area Area()
+        private Area DraftArea()
         {
             // Builds an unsaved draft. IsNew makes Save post it rather than update it, and makes
             // Cancel and Delete remove it locally. IsEdit makes OnMqttAreaDelete ignore it and
@@ -267,12 +267,12 @@ namespace s_center2.ui
         {
             this.DispatcherQueue.TryEnqueue(() =>
             {
-                var existingEmptyAreaWithSameName = this.Areas.Where(x => x.area_id == deleted);
-                if (!existingEmptyAreaWithSameName.Any() || existingEmptyAreaWithSameName.FirstOrDefault().IsEdit == true)
+                var deletedAreas = this.Areas.Where(x => x.area_id == deleted);
+                if (!deletedAreas.Any() || deletedAreas.FirstOrDefault().IsEdit == true)
                 {
                     return;
                 }
-                this.Areas.Remove(existingEmptyAreaWithSameName.FirstOrDefault());
+                this.Areas.Remove(deletedAreas.FirstOrDefault());
             });
         }
 
@@ -307,7 +307,7 @@ namespace s_center2.ui
                 return;
             }
 
-            Area area = this.Area();
+            Area area = this.DraftArea();
             AddArea(area);
             OnAddClick(area);
             // The ListView's template root is a Border holding its ScrollViewer.
@@ -402,10 +402,10 @@ namespace s_center2.ui
             {
                 // Falls back to the id shown in the AreaId box when the object has none.
                 context.area_id = context.area_id ?? areaID.Text;
-                (bool secuccess, string titles, string messages) = await locate.UpdateArea(context, "/areas/");
-                if (!secuccess)
+                (bool success, string title, string message) = await locate.UpdateArea(context, "/areas/");
+                if (!success)
                 {
-                    Dialog.ShowDialog(this, "Error", $"{titles} : {messages}");
+                    Dialog.ShowDialog(this, "Error", $"{title} : {message}");
                 }
             }
         }
@@ -467,22 +467,22 @@ namespace s_center2.ui
                 Dialog.ShowDialog(this, "Error", "Could not establish connection");
                 return;
             }
-            (List<Area> susccessAreasList, bool successAreas, string titleAreas, string messageAreas)
+            (List<Area> areasList, bool successAreas, string titleAreas, string messageAreas)
                 = await locate.GetAreasToList("/areas");
             if (!successAreas)
             {
                 Dialog.ShowDialog(this, "Error", $"{titleAreas} : {messageAreas}");
                 return;
             }
-            areas = susccessAreasList.ToList();
+            areas = areasList.ToList();
             Areas = new ObservableCollection<Area>(areas);
             // ItemsSource is assigned directly because the one-time x:Bind on the ListView does
             // not follow a replaced collection.
             ListOfAreas.ItemsSource = Areas;
 
-            (List<Anchor> susccessAnchorsList, bool successAnchors, string titleAnchors, string messageAnchors)
+            (List<Anchor> anchorsList, bool successAnchors, string titleAnchors, string messageAnchors)
                 = await locate.GetAnchorsToList("/anchors");
-            anchors = susccessAnchorsList.ToList();
+            anchors = anchorsList.ToList();
             Anchors = new ObservableCollection<Anchor>(anchors);
         }
 
@@ -589,8 +589,7 @@ namespace s_center2.ui
         /// </summary>
         private void ListOfAreas_ItemClick(object sender, ItemClickEventArgs e)
         {
-            object clicked = e.ClickedItem;
-            Area selectedArea = clicked as Area;
+            Area selectedArea = e.ClickedItem as Area;
 
             if (selectedArea == null)
             {
@@ -636,7 +635,7 @@ namespace s_center2.ui
                 selectedArea.IsSelected = true;
                 foreach (ListViewItem item in this.ListOfAreas.ItemsPanelRoot.Children.OfType<ListViewItem>().ToList())
                 {
-                    ContentControl contentControl = (ContentControl)item;
+                    ContentControl contentControl = item;
                     Expander expander = (Expander)contentControl.ContentTemplateRoot;
                     expander.IsExpanded = false;
                     var content = contentControl.Content;

@@ -188,14 +188,14 @@ namespace s_center2.u_connectXpress
             var bytes = new List<byte>();
             for (var i = 1; i < Raw.Count; i += 2)
             {
-                var a = ConvertFromHex(Raw[i - 1]);
-                var b = ConvertFromHex(Raw[i]);
+                var high = ConvertFromHex(Raw[i - 1]);
+                var low = ConvertFromHex(Raw[i]);
                 // if the values don't contain hex bytes, bail out
-                if (a == -1 || b == -1)
+                if (high == -1 || low == -1)
                 {
                     return new List<byte>(Raw);
                 }
-                bytes.Add((byte)((a << 4) | b));
+                bytes.Add((byte)((high << 4) | low));
             }
 
             return bytes;

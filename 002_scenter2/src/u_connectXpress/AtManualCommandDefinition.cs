@@ -62,12 +62,12 @@ namespace s_center2.u_connectXpress
                 Commands.Clear();
                 foreach (var (syntax, command) in value)
                 {
-                    var noSyntax = syntax;
+                    var plainSyntax = syntax;
                     // Strips every leading '$', so a syntax that really starts with '$' cannot
                     // survive a round trip.
-                    while (noSyntax.StartsWith("$"))
-                        noSyntax = noSyntax.Substring(1, noSyntax.Length - 1);
-                    command.Syntax = noSyntax;
+                    while (plainSyntax.StartsWith("$"))
+                        plainSyntax = plainSyntax.Substring(1, plainSyntax.Length - 1);
+                    command.Syntax = plainSyntax;
                     Commands.Add(command);
                 }
             }

@@ -9,7 +9,6 @@
 using System.Threading.Tasks;
 using System.Text.RegularExpressions;
 using System.Collections.Generic;
-using System;
 
 namespace s_center2.u_connectXpress
 {
@@ -41,7 +40,7 @@ namespace s_center2.u_connectXpress
             var arguments = GetArguments();
 
             OnStart();
-            var exitCode = await serialPort.HoldWhile(() => Task.Run((Func<int>)(() =>
+            var exitCode = await serialPort.HoldWhile(() => Task.Run(() =>
             {
                 try
                 {
@@ -54,7 +53,7 @@ namespace s_center2.u_connectXpress
                     // non-zero exit code.
                     return int.MinValue;
                 }
-            })));
+            }));
 
             OnEnded(exitCode == 0);
         }

@@ -113,13 +113,13 @@ namespace s_center2.u_connectXpress
                     OnPropertyChanged(nameof(BluetoothAddress));
                 }
 
-                if (command[0].ToInt(0) == WsAddress)
+                if (command[0].ToInt(BtAddress) == WsAddress)
                 {
                     WiFiAddress = response[0][0].ToUnquotedString();
                     OnPropertyChanged(nameof(WiFiAddress));
                 }
 
-                if (command[0].ToInt(0) == ApAddress)
+                if (command[0].ToInt(BtAddress) == ApAddress)
                 {
                     AccessPointAddress = response[0][0].ToUnquotedString();
                     OnPropertyChanged(nameof(AccessPointAddress));

@@ -32,14 +32,14 @@ namespace s_center2.u_connectXpress
 
             public override string ToString()
             {
-                string content = Type switch
+                string abbreviation = Type switch
                 {
                     CertificateType.Root => "CA",
                     CertificateType.Client => "CC",
                     CertificateType.PrivateKey => "PK",
                     _ => "??",
                 };
-                return content + ": " + Name;
+                return abbreviation + ": " + Name;
             }
         }
 

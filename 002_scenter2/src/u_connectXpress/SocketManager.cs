@@ -106,9 +106,10 @@ namespace s_center2.u_connectXpress
                 // The event's first value is the handle of the new socket, its third that of the
                 // listening socket.
                 int handle = response[0].ToInt(0);
+                int listeningHandle = response[2].ToInt(-1);
                 // Protocol and IP version are copied from the listening socket; if it is not
                 // known, TCP over IPv4 is assumed.
-                AtSocket socket = sockets.Find(s => s.Handle == response[2].ToInt(-1));
+                AtSocket socket = sockets.Find(s => s.Handle == listeningHandle);
                 SocketProtocol prot = socket?.Protocol ?? SocketProtocol.Tcp;     //hard to tell in advance... might have to default to Tcp
                 InternetProtocol ip = socket?.IpVersion ?? InternetProtocol.Version4;
                 string data = response[1].ToUnquotedString();
